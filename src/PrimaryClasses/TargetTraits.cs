@@ -1616,23 +1616,23 @@ namespace HappyPong.PrimaryClasses
                   switch (groupSize)
                   {
                     case Size.Small:
-                      if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                      if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray, e, i))
                       {
-                        TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                        TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray, e, i);
                         puttingIsSuccessful = true;
                       }
                       break;
                     case Size.Big:
-                      if (PrimaryClasses.TargetArray.CanPutBigTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                      if (PrimaryClasses.TargetArray.CanPutBigTarget(TargetArray, e, i))
                       {
-                        TargetArray = PrimaryClasses.TargetArray.SetBigToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                        TargetArray = PrimaryClasses.TargetArray.SetBigToArray(TargetArray, e, i);
                         puttingIsSuccessful = true;
                       }
                       break;
                     case Size.Huge:
-                      if (PrimaryClasses.TargetArray.CanPutHugeTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                      if (PrimaryClasses.TargetArray.CanPutHugeTarget(TargetArray, e, i))
                       {
-                        TargetArray = PrimaryClasses.TargetArray.SetHugeToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                        TargetArray = PrimaryClasses.TargetArray.SetHugeToArray(TargetArray, e, i);
                         puttingIsSuccessful = true;
                       }
                       break;
@@ -1693,42 +1693,42 @@ namespace HappyPong.PrimaryClasses
               switch (size)
               {
                 case Size.Small:
-                  if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                  if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray, e, i))
                   {
-                    TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                    TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray, e, i);
                     puttingIsSuccessful = true;
                   }
                   break;
                 // A size that does not fit falls back to the next smaller one, and size is updated
                 // so the trait ID matches what was actually placed.
                 case Size.Big:
-                  if (PrimaryClasses.TargetArray.CanPutBigTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                  if (PrimaryClasses.TargetArray.CanPutBigTarget(TargetArray, e, i))
                   {
-                    TargetArray = PrimaryClasses.TargetArray.SetBigToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                    TargetArray = PrimaryClasses.TargetArray.SetBigToArray(TargetArray, e, i);
                     puttingIsSuccessful = true;
                   }
-                  else if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                  else if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray, e, i))
                   {
-                    TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                    TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray, e, i);
                     puttingIsSuccessful = true;
                     size = Size.Small;
                   }
                   break;
                 case Size.Huge:
-                  if (PrimaryClasses.TargetArray.CanPutHugeTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                  if (PrimaryClasses.TargetArray.CanPutHugeTarget(TargetArray, e, i))
                   {
-                    TargetArray = PrimaryClasses.TargetArray.SetHugeToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                    TargetArray = PrimaryClasses.TargetArray.SetHugeToArray(TargetArray, e, i);
                     puttingIsSuccessful = true;
                   }
-                  else if (PrimaryClasses.TargetArray.CanPutBigTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                  else if (PrimaryClasses.TargetArray.CanPutBigTarget(TargetArray, e, i))
                   {
-                    TargetArray = PrimaryClasses.TargetArray.SetBigToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                    TargetArray = PrimaryClasses.TargetArray.SetBigToArray(TargetArray, e, i);
                     puttingIsSuccessful = true;
                     size = Size.Big;
                   }
-                  else if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                  else if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray, e, i))
                   {
-                    TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                    TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray, e, i);
                     puttingIsSuccessful = true;
                     size = Size.Small;
                   }
@@ -1783,23 +1783,23 @@ namespace HappyPong.PrimaryClasses
               switch (size)
               {
                 case Size.Small:
-                  if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                  if (PrimaryClasses.TargetArray.CanPutSmallTarget(TargetArray, e, i))
                   {
-                    TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                    TargetArray = PrimaryClasses.TargetArray.SetSmallToArray(TargetArray, e, i);
                     puttingIsSuccessful = true;
                   }
                   break;
                 case Size.Big:
-                  if (PrimaryClasses.TargetArray.CanPutBigTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                  if (PrimaryClasses.TargetArray.CanPutBigTarget(TargetArray, e, i))
                   {
-                    TargetArray = PrimaryClasses.TargetArray.SetBigToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                    TargetArray = PrimaryClasses.TargetArray.SetBigToArray(TargetArray, e, i);
                     puttingIsSuccessful = true;
                   }
                   break;
                 case Size.Huge:
-                  if (PrimaryClasses.TargetArray.CanPutHugeTarget(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i))
+                  if (PrimaryClasses.TargetArray.CanPutHugeTarget(TargetArray, e, i))
                   {
-                    TargetArray = PrimaryClasses.TargetArray.SetHugeToArray(TargetArray: TargetArray, currentRowIndex: e, currentCollumIndex: i);
+                    TargetArray = PrimaryClasses.TargetArray.SetHugeToArray(TargetArray, e, i);
                     puttingIsSuccessful = true;
                   }
                   break;

@@ -141,13 +141,13 @@ namespace HappyPong.Sprites
         /// </summary>
         private void getBulletSize()
         {
-            bulletWidth = HappyPong.PrimaryClasses.Game1.getPercentage(4f, HappyPong.PrimaryClasses.Game1.playAreaRect.Width);
-            bulletHeight = HappyPong.PrimaryClasses.Game1.getPercentage(7f, HappyPong.PrimaryClasses.Game1.playAreaRect.Width);
+            bulletWidth = Game1.getPercentage(4f, Game1.playAreaRect.Width);
+            bulletHeight = Game1.getPercentage(7f, Game1.playAreaRect.Width);
 
-            LazerWidth = HappyPong.PrimaryClasses.Game1.getPercentage(1, HappyPong.PrimaryClasses.Game1.playAreaRect.Width);
-            LazerHeight = HappyPong.PrimaryClasses.Game1.getPercentage(8, HappyPong.PrimaryClasses.Game1.playAreaRect.Width);
-            lazer2width = HappyPong.PrimaryClasses.Game1.getPercentage(2, HappyPong.PrimaryClasses.Game1.playAreaRect.Width);
-            lazer2height = HappyPong.PrimaryClasses.Game1.getPercentage(16, HappyPong.PrimaryClasses.Game1.playAreaRect.Width);
+            LazerWidth = Game1.getPercentage(1, Game1.playAreaRect.Width);
+            LazerHeight = Game1.getPercentage(8, Game1.playAreaRect.Width);
+            lazer2width = Game1.getPercentage(2, Game1.playAreaRect.Width);
+            lazer2height = Game1.getPercentage(16, Game1.playAreaRect.Width);
         }
 
         /// <summary>
@@ -340,24 +340,24 @@ namespace HappyPong.Sprites
                 BBQvelSauseBulletAmount++;
             }
 
-            if (HappyPong.PrimaryClasses.Game1.gameVariant == HappyPong.PrimaryClasses.Game1.GameVariant.BulletsOnly)
+            if (Game1.gameVariant == Game1.GameVariant.BulletsOnly)
             {
                 // The arguments are in the opposite order to getBulletSize (area, percent rather
                 // than percent, area), so whatever getPercentage does with its arguments decides
                 // how much is added.
-                bulletWidth += HappyPong.PrimaryClasses.Game1.getPercentage(HappyPong.PrimaryClasses.Game1.playAreaRect.Width, 5f);
-                bulletHeight += HappyPong.PrimaryClasses.Game1.getPercentage(HappyPong.PrimaryClasses.Game1.playAreaRect.Height, 5f);
+                bulletWidth += Game1.getPercentage(Game1.playAreaRect.Width, 5f);
+                bulletHeight += Game1.getPercentage(Game1.playAreaRect.Height, 5f);
 
-                LazerWidth += HappyPong.PrimaryClasses.Game1.getPercentage(HappyPong.PrimaryClasses.Game1.playAreaRect.Width, 5f);
-                LazerHeight += HappyPong.PrimaryClasses.Game1.getPercentage(HappyPong.PrimaryClasses.Game1.playAreaRect.Height, 10f);
+                LazerWidth += Game1.getPercentage(Game1.playAreaRect.Width, 5f);
+                LazerHeight += Game1.getPercentage(Game1.playAreaRect.Height, 10f);
             }
             else
             {
-                bulletWidth += HappyPong.PrimaryClasses.Game1.getPercentage(HappyPong.PrimaryClasses.Game1.playAreaRect.Width, 2.5f);
-                bulletHeight += HappyPong.PrimaryClasses.Game1.getPercentage(HappyPong.PrimaryClasses.Game1.playAreaRect.Height, 2.5f);
+                bulletWidth += Game1.getPercentage(Game1.playAreaRect.Width, 2.5f);
+                bulletHeight += Game1.getPercentage(Game1.playAreaRect.Height, 2.5f);
 
-                LazerWidth += HappyPong.PrimaryClasses.Game1.getPercentage(HappyPong.PrimaryClasses.Game1.playAreaRect.Width, 2.5f);
-                LazerHeight += HappyPong.PrimaryClasses.Game1.getPercentage(HappyPong.PrimaryClasses.Game1.playAreaRect.Height, 5f);
+                LazerWidth += Game1.getPercentage(Game1.playAreaRect.Width, 2.5f);
+                LazerHeight += Game1.getPercentage(Game1.playAreaRect.Height, 5f);
             }
         }
 
@@ -402,7 +402,7 @@ namespace HappyPong.Sprites
 
         #region UPDATE METHODS
 
-        public HappyPong.PrimaryClasses.Game1.PlayerStruct Update(float deltaTime, HappyPong.PrimaryClasses.Game1.PlayerStruct playerOne, Rectangle paddleRect)
+        public Game1.PlayerStruct Update(float deltaTime, Game1.PlayerStruct playerOne, Rectangle paddleRect)
         {
 
             if (isPlayerShootinglazers)
@@ -465,7 +465,7 @@ namespace HappyPong.Sprites
         /// get called on Game.Update for now
         /// playerStruct args will be ignored when 2 players
         /// </summary>
-        public HappyPong.PrimaryClasses.Game1.PlayerStruct SetPointsToPlayers(HappyPong.PrimaryClasses.Game1.PlayerStruct playerOne)
+        public Game1.PlayerStruct SetPointsToPlayers(Game1.PlayerStruct playerOne)
         {
             // The gain is banked and then cleared, so each hit scores only once.
             playerOne.UpdateScore(P1_BulletScoreGain);
@@ -490,18 +490,18 @@ namespace HappyPong.Sprites
                         P1_healthLossToBullet += bulletDamage * 10;
 
                         MessageClass.initializeNewCollisionMessage("Health - " + (bulletDamage * 2).ToString(), bulletTargetList[i].spriteRect, .2f, 
-                                                        HappyPong.PrimaryClasses.Game1.light.AddNoiseToColor(Color.Red, 
-                                                        HappyPong.PrimaryClasses.Game1.light.random.Next(), 75, true)
-                                                        , .5f, FontClass.getSize(30, HappyPong.PrimaryClasses.Game1.playAreaRect.Width), 3);
+                                                        Game1.light.AddNoiseToColor(Color.Red, 
+                                                        Game1.light.random.Next(), 75, true)
+                                                        , .5f, FontClass.getSize(30, Game1.playAreaRect.Width), 3);
                     }
                     else
                     {
                         P1_healthLossToBullet += bulletDamage * 5;
 
                         MessageClass.initializeNewCollisionMessage("Health - " + bulletDamage.ToString(), bulletTargetList[i].spriteRect, .2f,
-                                                        HappyPong.PrimaryClasses.Game1.light.AddNoiseToColor(Color.Red,
-                                                        HappyPong.PrimaryClasses.Game1.light.random.Next(), 75, true)
-                                                        , .5f, FontClass.getSize(30, HappyPong.PrimaryClasses.Game1.playAreaRect.Width), 3);
+                                                        Game1.light.AddNoiseToColor(Color.Red,
+                                                        Game1.light.random.Next(), 75, true)
+                                                        , .5f, FontClass.getSize(30, Game1.playAreaRect.Width), 3);
                     }
 
                     bulletTargetList.Remove(bulletTargetList[i]);

@@ -1,0 +1,184 @@
+using System;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Storage;
+using HappyPong.PelteRex;
+using HappyPong.PrimaryClasses;
+
+namespace HappyPong
+{
+    /// <summary>
+    /// The start of the game: it owns the graphics device, the screen layout every other part
+    /// reads, and the flow between the intro, the menus and play.
+    /// </summary>
+    public class Game1 : Game
+    {
+        #region Screen states
+        public enum CurrentUpdateScreen
+        {
+            Intro,
+            Splash,
+            MainMenu,
+            HighScores,
+            Settings,
+            Options,
+            Credits,
+            HowToPlay,
+            Pause,
+            PausedScreen = Pause,
+            ChooseGameMode,
+            Difficulty,
+            Customazation,
+            GAME,
+            Data,
+            BigGraph,
+            Quit
+        }
+
+        public enum GameVariant
+        {
+            Classic,
+            BallsOnly,
+            BulletsOnly,
+            Credits
+        }
+
+        public enum ChallengeLevel
+        {
+            Newbie,
+            ComeAtMeBrochacho,
+            CEOofBosstown,
+            GetReadyToDie
+        }
+
+        public enum WarningState
+        {
+            None,
+            NoDevice,
+            NoProfile,
+            CanNotBuyGame,
+            BuyGameRestart
+        }
+
+        public struct PlayerStruct
+        {
+            public int score;
+
+            public void UpdateScore(int points)
+            {
+                score += points;
+            }
+        }
+        #endregion
+
+        #region Screen layout
+        public const int SCREEN_WIDTH = 1280;
+        public const int SCREEN_HEIGHT = 720;
+        public const int NUNBER_OF_TARGETS_PER_ROW = 16;
+
+        /// <summary>The whole back buffer.</summary>
+        public static Rectangle screenRect;
+        /// <summary>The title-safe area all HUD text is laid out in (90 % of the screen).</summary>
+        public static Rectangle textAreaRect;
+        /// <summary>The area the paddle, balls and targets play in.</summary>
+        public static Rectangle playAreaRect;
+        /// <summary>Pixels per 1 % of the screen width and height.</summary>
+        public static float xPercent;
+        public static float yPercent;
+        public static float aspectRatio;
+        public static Vector2 targetDimentions;
+        #endregion
+
+        #region Shared state
+        public static CurrentUpdateScreen curUpdateScreen = CurrentUpdateScreen.Intro;
+        public static GameVariant gameVariant = GameVariant.Classic;
+        public static ChallengeLevel challengeLevel = ChallengeLevel.Newbie;
+        public static WarningState warningsToShow = WarningState.None;
+        public static StorageDevice StorageDevice;
+        public static bool getChooseDevice;
+        public static bool IS_RUNNING_SLOWLY;
+        public static LightClass light = new LightClass();
+        public static StatisticsClass stat = new StatisticsClass();
+        static readonly Random random = new Random();
+        #endregion
+
+        GraphicsDeviceManager graphics;
+        SpriteBatch spriteBatch;
+
+        public Game1()
+        {
+            graphics = new GraphicsDeviceManager(this);
+            graphics.PreferredBackBufferWidth = SCREEN_WIDTH;
+            graphics.PreferredBackBufferHeight = SCREEN_HEIGHT;
+            Content.RootDirectory = "Content";
+        }
+
+        protected override void Initialize()
+        {
+            screenRect = new Rectangle(0, 0, SCREEN_WIDTH, SCREEN_HEIGHT);
+            textAreaRect = CalculateRectangleLocation(screenRect, 5, 5, 90, 90);
+            playAreaRect = textAreaRect;
+            xPercent = SCREEN_WIDTH / 100f;
+            yPercent = SCREEN_HEIGHT / 100f;
+            aspectRatio = (float)SCREEN_HEIGHT / SCREEN_WIDTH;
+            float targetSize = (float)playAreaRect.Width / NUNBER_OF_TARGETS_PER_ROW;
+            targetDimentions = new Vector2(targetSize, targetSize);
+            base.Initialize();
+        }
+
+        protected override void LoadContent()
+        {
+            spriteBatch = new SpriteBatch(GraphicsDevice);
+        }
+
+        protected override void Update(GameTime gameTime)
+        {
+            IS_RUNNING_SLOWLY = gameTime.IsRunningSlowly;
+            if (curUpdateScreen == CurrentUpdateScreen.Quit)
+                Exit();
+            base.Update(gameTime);
+        }
+
+        protected override void Draw(GameTime gameTime)
+        {
+            GraphicsDevice.Clear(Color.Black);
+            base.Draw(gameTime);
+        }
+
+        #region Helpers used by the other parts
+        /// <summary>A sub-rectangle of area at x%/y% of it, w% wide and h% high.</summary>
+        public static Rectangle CalculateRectangleLocation(Rectangle area, float xPercent, float yPercent, float widthPercent, float heightPercent)
+        {
+            return new Rectangle((int)(area.X + getPercentage(xPercent, area.Width)),
+                                 (int)(area.Y + getPercentage(yPercent, area.Height)),
+                                 (int)getPercentage(widthPercent, area.Width),
+                                 (int)getPercentage(heightPercent, area.Height));
+        }
+
+        /// <summary>percentage % of inputValue, as LightClass.getPercentage.</summary>
+        public static float getPercentage(float percentage, float inputValue)
+        {
+            return (inputValue * percentage) / 100;
+        }
+
+        public static int getRandomValue(int range)
+        {
+            return random.Next(range);
+        }
+
+        /// <summary>One step for every value levels played.</summary>
+        public static int VisibilityByLevel(int value)
+        {
+            return stat.level / value;
+        }
+
+        public static RenderTarget2D InitializeRenderTarget(GraphicsDevice graphics, Rectangle rect)
+        {
+            return new RenderTarget2D(graphics, rect.Width, rect.Height, false, SurfaceFormat.Color,
+                                      DepthFormat.None, 0, RenderTargetUsage.PreserveContents);
+        }
+        #endregion
+    }
+}

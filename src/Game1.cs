@@ -106,6 +106,7 @@ namespace HappyPong
 
         GraphicsDeviceManager graphics;
         SpriteBatch spriteBatch;
+        Words titleWord;
 
         public Game1()
         {
@@ -131,6 +132,8 @@ namespace HappyPong
         protected override void LoadContent()
         {
             spriteBatch = new SpriteBatch(GraphicsDevice);
+            FontClass.LoadContent(Content);
+            titleWord = new Words("HappyPong", FontClass.getSize(20, textAreaRect.Width), textAreaRect, Color.White);
         }
 
         protected override void Update(GameTime gameTime)
@@ -144,6 +147,9 @@ namespace HappyPong
         protected override void Draw(GameTime gameTime)
         {
             GraphicsDevice.Clear(Color.Black);
+            spriteBatch.Begin();
+            FontClass.DrawWord(spriteBatch, titleWord);
+            spriteBatch.End();
             base.Draw(gameTime);
         }
 

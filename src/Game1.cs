@@ -6,6 +6,8 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
 using HappyPong.PelteRex;
 using HappyPong.PrimaryClasses;
+using HappyPong.PelteRex.UI;
+using HappyPong.Sprites;
 
 namespace HappyPong
 {
@@ -13,7 +15,7 @@ namespace HappyPong
     /// The start of the game: it owns the graphics device, the screen layout every other part
     /// reads, and the flow between the intro, the menus and play.
     /// </summary>
-    public class Game1 : Game
+    public partial class Game1 : Game
     {
         #region Screen states
         public enum CurrentUpdateScreen
@@ -99,9 +101,31 @@ namespace HappyPong
         public static StorageDevice StorageDevice;
         public static bool getChooseDevice;
         public static bool IS_RUNNING_SLOWLY;
+        public static bool isTutorialOver;
+        public static BulletCollection bullets;
+        public static ItemCollection items = new ItemCollection();
+        public static FileSaveTutorial highScoreFiles = new FileSaveTutorial();
+        public static StorageWarning storageWarning = new StorageWarning();
         public static LightClass light = new LightClass();
         public static StatisticsClass stat = new StatisticsClass();
         static readonly Random random = new Random();
+        #endregion
+
+        #region Parts joined in other files
+        /// <summary>Loads what play needs (Game1.Play.cs).</summary>
+        partial void LoadPlayContent();
+        /// <summary>Resets the paddle, balls, targets and the rest for a new game (Game1.Play.cs).</summary>
+        partial void StartNewGame();
+        /// <summary>One frame of the GAME screen (Game1.Play.cs).</summary>
+        partial void UpdatePlay(GameTime gameTime);
+        /// <summary>Draws the play area (Game1.Play.cs).</summary>
+        partial void DrawPlay(SpriteBatch spriteBatch);
+        /// <summary>Device choice, saved options and the score tables at start (Game1.Storage.cs).</summary>
+        partial void InitializeStorage();
+        /// <summary>Each frame: device choice requests and the storage warnings (Game1.Storage.cs).</summary>
+        partial void UpdateStorage(GameTime gameTime);
+        /// <summary>A finished game's score and statistics go into the tables (Game1.Storage.cs).</summary>
+        partial void RecordFinishedGame();
         #endregion
 
         GraphicsDeviceManager graphics;
@@ -167,6 +191,16 @@ namespace HappyPong
         public static float getPercentage(float percentage, float inputValue)
         {
             return (inputValue * percentage) / 100;
+        }
+
+        public static bool CheckKey(GameKeys key, Condition condition)
+        {
+            return InputClass.IsKeyInCondition(key, condition);
+        }
+
+        /// <summary>Starts the choice of a storage device.</summary>
+        public static void BeginGetStorageDevice_usingIsCompleted()
+        {
         }
 
         public static int getRandomValue(int range)

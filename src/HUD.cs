@@ -68,7 +68,7 @@ namespace HappyPong
                     // A missing device gives no warning only while on the Splash screen with a
                     // connected device. In every other case for this state, including a null
                     // device, the pull warning is drawn.
-                    if (Game1.device != null && Game1.device.IsConnected && Game1.curUpdateScreen == Game1.CurrentUpdateScreen.Splash) { }
+                    if (Game1.StorageDevice != null && Game1.StorageDevice.IsConnected && Game1.curUpdateScreen == Game1.CurrentUpdateScreen.Splash) { }
                     else
                     {
                         DrawReadBk(spriteBatch);

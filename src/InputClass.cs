@@ -253,6 +253,8 @@ namespace HappyPong
         /// </summary>
         public static void Update()
         {
+            UpdateInputStates();
+            UpdateKeyList();
             // Pad state is only sampled while isActiveControllorSet is true. Otherwise the
             // previous and current snapshots stay frozen, and the just-pressed checks keep
             // returning their last result.

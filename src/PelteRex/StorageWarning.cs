@@ -64,12 +64,12 @@ namespace HappyPong.PelteRex
         }
 
         /// <summary>
-        /// Reads the shared Game1.device, not a parameter. A disconnected device counts as not
+        /// Reads the shared Game1.StorageDevice, not a parameter. A disconnected device counts as not
         /// chosen.
         /// </summary>
         public bool IsDeviceNotChosen()
         {
-            if (Game1.device == null || !Game1.device.IsConnected)
+            if (Game1.StorageDevice == null || !Game1.StorageDevice.IsConnected)
             {
                 IsDeviceNotChosenWarning = true;
                 return true;

@@ -2,6 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
 using HappyPong.PelteRex;
@@ -130,7 +131,13 @@ namespace HappyPong
 
         GraphicsDeviceManager graphics;
         SpriteBatch spriteBatch;
-        Words titleWord;
+        /// <summary>Each frame is drawn here first, then shown through the screen fade.</summary>
+        RenderTarget2D frameTarget;
+
+        /// <summary>The trial state, read from the Guide each frame.</summary>
+        public static bool isDemo = true;
+        /// <summary>Set while a game is running or paused, so Settings returns to the pause menu.</summary>
+        public static bool isPlayingGame;
 
         public Game1()
         {
@@ -150,29 +157,345 @@ namespace HappyPong
             aspectRatio = (float)SCREEN_HEIGHT / SCREEN_WIDTH;
             float targetSize = (float)playAreaRect.Width / NUNBER_OF_TARGETS_PER_ROW;
             targetDimentions = new Vector2(targetSize, targetSize);
+
+            InputClass.Initialize();
+            TransitionClass.InitializeTransitions();
+            MyBookGuied.Initilze();
+            isDemo = Guide.IsTrialMode;
+            HUD.curIsTrialMode = isDemo;
             base.Initialize();
         }
 
         protected override void LoadContent()
         {
             spriteBatch = new SpriteBatch(GraphicsDevice);
+            frameTarget = InitializeRenderTarget(GraphicsDevice, screenRect);
+
             FontClass.LoadContent(Content);
-            titleWord = new Words("HappyPong", FontClass.getSize(20, textAreaRect.Width), textAreaRect, Color.White);
+            HUD.LoadContent(Content);
+            AudioClass.LoadMusic(Content);
+            BackgroundManager.LoadBackgroundTextures(Content);
+            StoryClass.SetUpScenes(Content);
+
+            HUD.splashText.SetUpMessage();
+            HUD.mainMenuText.SetUpMessage();
+            HUD.gameModeText.SetUpMessage();
+            HUD.difficultyText.SetUpMessage();
+            HUD.customazationText.SetUpMessage(isDemo);
+            HUD.settingsText.SetUpMessage();
+            HUD.pauseText.SetUpMessage();
+            HUD.optionsText.SetUpMessage();
+            HUD.howToPlayText.SetUpMessage();
+            HUD.howToPlayText.LoadHelpTextures(Content);
+            HUD.aboutText.SetUpMessage();
+            HUD.highScoreText.SetUpMessage(isDemo);
+            HUD.buyText.SetUpMessage();
+            HUD.dataText.SetUpMessage();
+            HUD.bigText.SetUpMessage();
+
+            LoadPlayContent();
+            InitializeStorage();
+
+            curUpdateScreen = CurrentUpdateScreen.Intro;
+            StoryClass.Start();
         }
 
         protected override void Update(GameTime gameTime)
         {
+            float deltaTime = (float)gameTime.ElapsedGameTime.TotalSeconds;
             IS_RUNNING_SLOWLY = gameTime.IsRunningSlowly;
+
+            UpdateTrialMode();
+            InputClass.Update();
+            HUD.UpdateBorderAnimation(deltaTime);
+            MessageClass.UpdateMessages(gameTime);
+            UpdateStorage(gameTime);
+
+            if (TransitionClass.isChangingScreens)
+            {
+                CurrentUpdateScreen previousScreen = curUpdateScreen;
+                curUpdateScreen = TransitionClass.UpdateFadeTransitions(gameTime, curUpdateScreen);
+                if (curUpdateScreen != previousScreen)
+                    ArriveAtScreen(previousScreen, curUpdateScreen);
+            }
+            else if (warningsToShow == WarningState.CanNotBuyGame || warningsToShow == WarningState.BuyGameRestart)
+            {
+                // A purchase overlay holds the screen until OK dismisses it.
+                if (HUD.GetSelectCommands() == HUD.SelectCommands.OK)
+                    warningsToShow = WarningState.None;
+            }
+            else if (warningsToShow == WarningState.None)
+            {
+                UpdateScreen(gameTime, deltaTime);
+            }
+
             if (curUpdateScreen == CurrentUpdateScreen.Quit)
                 Exit();
             base.Update(gameTime);
         }
 
+        /// <summary>
+        /// Follows the Guide's trial state into the HUD; a change from trial to bought shows the
+        /// restart notice once and lifts the locks.
+        /// </summary>
+        void UpdateTrialMode()
+        {
+            HUD.prevIsTiralMode = HUD.curIsTrialMode;
+            HUD.curIsTrialMode = Guide.IsTrialMode;
+            HUD.ChangeTrailModeStatus = HUD.prevIsTiralMode != HUD.curIsTrialMode;
+            HUD.isStatusTrialMode = HUD.curIsTrialMode;
+            if (HUD.ChangeTrailModeStatus && !HUD.curIsTrialMode)
+            {
+                HUD.isBought = true;
+                warningsToShow = WarningState.BuyGameRestart;
+                HUD.customazationText.ISDEMO = false;
+                HUD.highScoreText.ISDEMO = false;
+            }
+            isDemo = HUD.curIsTrialMode;
+        }
+
+        /// <summary>One frame of the current screen's own logic and input.</summary>
+        void UpdateScreen(GameTime gameTime, float deltaTime)
+        {
+            switch (curUpdateScreen)
+            {
+                case CurrentUpdateScreen.Intro:
+                    StoryClass.Update(deltaTime);
+                    break;
+                case CurrentUpdateScreen.Splash:
+                    // Enter on the keyboard; on a pad A picks the active pad and, once the
+                    // sign-in guide has been offered, moves on.
+                    InputClass.UpdateDetermineActiveControler();
+                    MyBookGuied.UpdateSplashInput();
+                    if (CheckKey(GameKeys.Enter, Condition.Just_Pressed) || MyBookGuied.gameState == MyBookGuied.GameState.SelectingRole)
+                    {
+                        if (InputClass.isActiveControllorSet)
+                            InputClass.SetActiveControlerIndex(InputClass.currentlyActiveControllor);
+                        TransitionClass.ChangeScreens(CurrentUpdateScreen.MainMenu);
+                    }
+                    break;
+                case CurrentUpdateScreen.MainMenu:
+                    HUD.UpdateMenu_Main(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_Main(curUpdateScreen, isDemo));
+                    break;
+                case CurrentUpdateScreen.ChooseGameMode:
+                    HUD.UpdateMenu_GameMode(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_GameMode(curUpdateScreen, isDemo));
+                    break;
+                case CurrentUpdateScreen.Difficulty:
+                    HUD.UpdateMenu_Difficulty(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_Difficulty(curUpdateScreen, isDemo));
+                    break;
+                case CurrentUpdateScreen.Customazation:
+                    HUD.UpdateMenu_Customazation(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_Customazation(curUpdateScreen));
+                    break;
+                case CurrentUpdateScreen.GAME:
+                    if (CheckKey(GameKeys.Escape, Condition.Just_Pressed) || InputClass.CheckXbox_Start_buttonJustPressed())
+                        GoToScreen(CurrentUpdateScreen.Pause);
+                    else
+                        UpdatePlay(gameTime);
+                    break;
+                case CurrentUpdateScreen.Pause:
+                    HUD.UpdateMenu_Pause(gameTime);
+                    if (HUD.isChangeScreenAction)
+                    {
+                        isRestart = HUD.activeButton_Pause == HUD.PauseButtons.RestartWarning_OK;
+                        GoToScreen(HUD.GetNextScreen_Pause(curUpdateScreen));
+                    }
+                    break;
+                case CurrentUpdateScreen.Settings:
+                    HUD.UpdateMenu_Settings(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_Settings(curUpdateScreen, isPlayingGame));
+                    break;
+                case CurrentUpdateScreen.Options:
+                    HUD.UpdateMenu_Options(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_Options(curUpdateScreen));
+                    break;
+                case CurrentUpdateScreen.HowToPlay:
+                    HUD.UpdateMenu_HowToPlay(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_HowToPlay(curUpdateScreen, isPlayingGame));
+                    break;
+                case CurrentUpdateScreen.Credits:
+                    HUD.UpdateMenu_About(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_About(curUpdateScreen));
+                    break;
+                case CurrentUpdateScreen.HighScores:
+                    HUD.UpdateMenu_HighScore(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_HighScore(curUpdateScreen, isDemo));
+                    break;
+                case CurrentUpdateScreen.Data:
+                    HUD.UpdateMenu_Data(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_Data(curUpdateScreen, isDemo));
+                    break;
+                case CurrentUpdateScreen.BigGraph:
+                    HUD.UpdateMenu_BigGraph(isDemo, gameTime);
+                    if (HUD.isChangeScreenAction)
+                        GoToScreen(HUD.GetNextScreen_BigGraph(curUpdateScreen, isDemo));
+                    break;
+            }
+        }
+
+        /// <summary>Set when the pause menu's Restart was confirmed.</summary>
+        bool isRestart;
+
+        void GoToScreen(CurrentUpdateScreen nextScreen)
+        {
+            if (nextScreen != curUpdateScreen)
+                TransitionClass.ChangeScreens(nextScreen);
+        }
+
+        /// <summary>
+        /// Runs when the fade-out ends on the way to a new screen: the choices made on the screen
+        /// left reach the game, and the new screen starts fresh.
+        /// </summary>
+        void ArriveAtScreen(CurrentUpdateScreen previousScreen, CurrentUpdateScreen nextScreen)
+        {
+            switch (nextScreen)
+            {
+                case CurrentUpdateScreen.MainMenu:
+                    if (isPlayingGame || previousScreen == CurrentUpdateScreen.Data)
+                        AudioClass.BeginMenuSong();
+                    isPlayingGame = false;
+                    HUD.ResetGotoScreen_Main();
+                    break;
+                case CurrentUpdateScreen.ChooseGameMode:
+                    HUD.ResetGotoScreen_GameMode(isDemo);
+                    break;
+                case CurrentUpdateScreen.Difficulty:
+                    if (previousScreen == CurrentUpdateScreen.ChooseGameMode)
+                        gameVariant = GetChosenVariant();
+                    HUD.ResetGotoScreen_Difficulty(isDemo);
+                    break;
+                case CurrentUpdateScreen.Customazation:
+                    if (previousScreen == CurrentUpdateScreen.Difficulty)
+                        challengeLevel = GetChosenChallenge();
+                    HUD.ResetGotoScreen_Customazation(isDemo);
+                    break;
+                case CurrentUpdateScreen.GAME:
+                    if (previousScreen == CurrentUpdateScreen.Customazation || isRestart)
+                    {
+                        isRestart = false;
+                        isPlayingGame = true;
+                        StartNewGame();
+                    }
+                    break;
+                case CurrentUpdateScreen.Pause:
+                    HUD.ResetGotoScreen_Pause();
+                    break;
+                case CurrentUpdateScreen.Settings:
+                    HUD.ResetGotoScreen_Settings();
+                    break;
+                case CurrentUpdateScreen.Options:
+                    HUD.ResetGotoScreen_Options();
+                    break;
+                case CurrentUpdateScreen.HowToPlay:
+                    HUD.ResetGotoScreen_HowToPlay();
+                    break;
+                case CurrentUpdateScreen.Credits:
+                    HUD.ResetGotoScreen_About();
+                    break;
+                case CurrentUpdateScreen.HighScores:
+                    HUD.ResetGotoScreen_HighScore(isDemo, previousScreen == CurrentUpdateScreen.Data, previousScreen == CurrentUpdateScreen.Data);
+                    break;
+                case CurrentUpdateScreen.Data:
+                    isPlayingGame = false;
+                    if (previousScreen != CurrentUpdateScreen.BigGraph && previousScreen != CurrentUpdateScreen.HighScores)
+                        HUD.ResetGotoScreen_Data(isDemo);
+                    break;
+                case CurrentUpdateScreen.BigGraph:
+                    HUD.ResetGotoScreen_BigGraph(isDemo);
+                    break;
+            }
+        }
+
+        /// <summary>The game mode highlighted when ChooseGameMode was left; SuprizeMe picks one.</summary>
+        static GameVariant GetChosenVariant()
+        {
+            switch (HUD.activeButton_GameMode)
+            {
+                case HUD.GameModeButtons.Ballzooka:
+                    return GameVariant.BallsOnly;
+                case HUD.GameModeButtons.WeponizerExtreme:
+                    return GameVariant.BulletsOnly;
+                case HUD.GameModeButtons.Credits:
+                    return GameVariant.Credits;
+                case HUD.GameModeButtons.SuprizeMe:
+                    return isDemo ? GameVariant.Classic : (GameVariant)random.Next(4);
+            }
+            return GameVariant.Classic;
+        }
+
+        /// <summary>The difficulty highlighted when Difficulty was left; Surprize picks one.</summary>
+        static ChallengeLevel GetChosenChallenge()
+        {
+            switch (HUD.activeButton_Difficulty)
+            {
+                case HUD.DifficultyButtons.ComeAtMeBrochacho:
+                    return ChallengeLevel.ComeAtMeBrochacho;
+                case HUD.DifficultyButtons.CEOofBosstown:
+                    return ChallengeLevel.CEOofBosstown;
+                case HUD.DifficultyButtons.GetReadyToDie:
+                    return ChallengeLevel.GetReadyToDie;
+                case HUD.DifficultyButtons.Surprize:
+                    return (ChallengeLevel)random.Next(isDemo ? 3 : 4);
+            }
+            return ChallengeLevel.Newbie;
+        }
+
         protected override void Draw(GameTime gameTime)
         {
+            GraphicsDevice.SetRenderTarget(frameTarget);
+            GraphicsDevice.Clear(Color.Black);
+
+            if (curUpdateScreen == CurrentUpdateScreen.GAME || curUpdateScreen == CurrentUpdateScreen.Pause)
+                DrawPlay(spriteBatch);
+
+            spriteBatch.Begin();
+            switch (curUpdateScreen)
+            {
+                case CurrentUpdateScreen.Intro:
+                    StoryClass.Draw(spriteBatch);
+                    break;
+                case CurrentUpdateScreen.GAME:
+                    break;
+                case CurrentUpdateScreen.Data:
+                    HUD.DrawReadBk(spriteBatch);
+                    HUD.dataText.DrawMenuMessages(spriteBatch, isDemo);
+                    break;
+                case CurrentUpdateScreen.BigGraph:
+                    HUD.DrawReadBk(spriteBatch);
+                    HUD.bigText.DrawMenuMessages(spriteBatch, isDemo);
+                    break;
+                case CurrentUpdateScreen.ChooseGameMode:
+                    spriteBatch.Draw(BackgroundManager.GetBackgoundTexture_Variant(), screenRect, Color.White);
+                    break;
+                case CurrentUpdateScreen.Difficulty:
+                    spriteBatch.Draw(BackgroundManager.GetBackgoundTexture_Difficulty(), screenRect, Color.White);
+                    break;
+            }
+            // The menus, and any warning over whatever screen is up.
+            if (curUpdateScreen != CurrentUpdateScreen.Intro && curUpdateScreen != CurrentUpdateScreen.GAME &&
+                curUpdateScreen != CurrentUpdateScreen.Data && curUpdateScreen != CurrentUpdateScreen.BigGraph ||
+                warningsToShow != WarningState.None)
+                HUD.DrawHUD(curUpdateScreen, spriteBatch, isPlayingGame, isDemo);
+            MessageClass.DrawMessages(spriteBatch);
+            spriteBatch.End();
+
+            GraphicsDevice.SetRenderTarget(null);
             GraphicsDevice.Clear(Color.Black);
             spriteBatch.Begin();
-            FontClass.DrawWord(spriteBatch, titleWord);
+            TransitionClass.DrawFadeTransitions(spriteBatch, frameTarget, screenRect);
             spriteBatch.End();
             base.Draw(gameTime);
         }

@@ -201,6 +201,7 @@ namespace HappyPong
 
 		private static void StartTransformValues_GameMode()
 		{
+			SetWordColor_GameMode(prevButton_GameMode, HUDTransformations.toNonActiveColor.initalColor);
 			SetWordColor_GameMode(activeButton_GameMode, HUDTransformations.toActiveColor.initalColor);
 			gameModeText.borderWord.ConfineWord(HUDTransformations.transRect.initalRect);
 		}

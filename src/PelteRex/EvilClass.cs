@@ -58,17 +58,16 @@ namespace HappyPong.PelteRex
                             Guide.ShowMarketplace(currentlyActiveControllor);
 
                             isInPurchase = true;
+                            showScreen = ShowScreen.Screen_PurchaseAttempt_Success;
                         }
                         catch
                         {
                             showScreen = ShowScreen.Screen_PurchaseAttempt_Fail;
                             Game1.warningsToShow = Game1.WarningState.CanNotBuyGame;
                         }
-                        // The success screen is set after the try, so it replaces the fail screen
-                        // set in the catch. CanNotBuyGame remains set as the warning.
+                        // The success screen is set only when the Marketplace opened; a failure
+                        // keeps the fail screen and the CanNotBuyGame warning.
                         setDefault = false;
-
-                        showScreen = ShowScreen.Screen_PurchaseAttempt_Success;
                     }
                 }
             }

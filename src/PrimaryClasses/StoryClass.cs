@@ -55,7 +55,7 @@ namespace HappyPong.PrimaryClasses
                 this.color = Color.Transparent;
                 this.timeI = timeI;
                 this.timeF = timeF;
-                this.sceneLength = timeF = this.timeI;
+                this.sceneLength = timeF - this.timeI;
 
                 endFadeInTime = this.timeI + (this.sceneLength * 0.1f);
                 fadeInLength = this.endFadeInTime - this.timeI;
@@ -86,11 +86,11 @@ namespace HappyPong.PrimaryClasses
                     }
                     else if (timeSpan > startFadeOutTime)
                     {
-                        color = Color.White;
+                        color = this.fadeOutColor.getTransformColor(fadeOutLenth, timeSpan - startFadeOutTime);
                     }
                     else
                     {
-                        color = this.fadeOutColor.getTransformColor(fadeOutLenth, timeSpan - startFadeOutTime);
+                        color = Color.White;
                     }
                 }
             }

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using HappyPong;
+using HappyPong.PrimaryClasses;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -24,10 +28,45 @@ namespace HappyPong.Tests
             Game.RunOneFrame();
         }
 
+        /// <summary>Runs frames of Update only; drawing is skipped, since a test reads state.</summary>
         public void Frames(int count)
         {
             for (int i = 0; i < count; i++)
-                Game.RunOneFrame();
+                Frame();
+        }
+
+        void Frame()
+        {
+            Game.SuppressDraw();
+            Game.RunOneFrame();
+        }
+
+        /// <summary>
+        /// Holds a key down for one frame and lets it go the next, through the list MonoGame's
+        /// SDL platform fills from key events.
+        /// </summary>
+        public void Press(Keys key)
+        {
+            List<Keys> down = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            down.Add(key);
+            Frame();
+            down.Remove(key);
+            Frame();
+        }
+
+        /// <summary>Runs frames until the screen fade has ended on screen (at most five seconds).</summary>
+        public void Settle()
+        {
+            for (int i = 0; i < 300 && TransitionClass.isChangingScreens; i++)
+                Frame();
+            Frames(15);
+        }
+
+        /// <summary>Goes to a screen the way the program does, through the screen fade.</summary>
+        public void GoTo(Game1.CurrentUpdateScreen screen)
+        {
+            TransitionClass.ChangeScreens(screen);
+            Settle();
         }
 
         public void Dispose()

@@ -16,7 +16,8 @@ namespace HappyPong.Tests
         [Fact]
         public void GameStartsAndRunsFrames()
         {
-            fixture.Frames(30);
+            for (int i = 0; i < 10; i++)
+                fixture.Game.RunOneFrame();
             Assert.Equal(Game1.SCREEN_WIDTH, fixture.Game.GraphicsDevice.PresentationParameters.BackBufferWidth);
             Assert.True(Game1.textAreaRect.Width > 0 && Game1.playAreaRect.Height > 0);
         }

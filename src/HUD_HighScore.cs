@@ -1041,10 +1041,9 @@ namespace HappyPong
                     break;
             }//ENDswitch[HUD.command]
 
-            // The poofy text uses the main-menu word and colour rather than an about-page word.
-            MessageClass.MakePoofyText(HUD.GetPoofyWord_Menu(HUD.activeButton_Main),
+            MessageClass.MakePoofyText(HUD.GetPoofyWord_About(HUD.activeButton_About),
                 HUD.HUDpoofyTextCount, HUD.HUDpoofyTextLife,
-                HUD.GetWordColor_Menu(HUD.activeButton_Main), playColor);
+                HUD.GetWordColor_About(HUD.activeButton_About), playColor);
         }
 
         /// <summary>

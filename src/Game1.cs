@@ -198,11 +198,6 @@ namespace HappyPong
             return InputClass.IsKeyInCondition(key, condition);
         }
 
-        /// <summary>Starts the choice of a storage device.</summary>
-        public static void BeginGetStorageDevice_usingIsCompleted()
-        {
-        }
-
         public static int getRandomValue(int range)
         {
             return random.Next(range);

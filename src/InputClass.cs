@@ -721,7 +721,7 @@ namespace HappyPong
         /// </summary>
         public static Vector2 GetThumbsticRight()
         {            
-            return curPlayerState.ThumbSticks.Right;
+            return curPlayerState.ThumbSticks.Right * new Vector2(1, HUD.optionsText.isYaxisInverted_cur ? -1 : 1);
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace HappyPong
         /// </summary>
         public static Vector2 GetThumbsticLeft()
         {
-            return curPlayerState.ThumbSticks.Left;
+            return curPlayerState.ThumbSticks.Left * new Vector2(1, HUD.optionsText.isYaxisInverted_cur ? -1 : 1);
         }
 
         static Vector2 getCurThumbStickValue(ThumbSide side)

@@ -83,14 +83,11 @@ namespace HappyPong.PelteRex
                     string filename = HighScoreFileName;
 
 
-                    // open the filestream
-                    using (Stream stream = TitleContainer.OpenStream(filename))
-                    {
                         // ...and if we have a save file, read from it
-                        if (File.Exists(filename))
+                        if (container.FileExists(filename))
                         {
                             // open the filestream
-                            using (FileStream fileStream = File.Open(filename, FileMode.Open))
+                            using (Stream fileStream = container.OpenFile(filename, FileMode.Open))
                             {
                                 // read from the filestream
                                 XmlSerializer serializer3 = new XmlSerializer(typeof(List<int>));
@@ -99,7 +96,6 @@ namespace HappyPong.PelteRex
                                 HighScores = (List<int>)serializer3.Deserialize(fileStream);
                             }
                         }
-                    }
                 }
             }
         }
@@ -107,7 +103,7 @@ namespace HappyPong.PelteRex
         /// <summary>
         /// The score goes above the first lower entry; ties do not displace existing scores.
         /// </summary>
-        private static void SaveHighScores(Game1.PlayerStruct player)
+        public static void SaveHighScores(Game1.PlayerStruct player)
         {
             for (int i = 0; i < GameFiles.NUMBER_OF_FIELDS; i++)
             {
@@ -153,7 +149,7 @@ namespace HappyPong.PelteRex
                     string filename = HighScoreFileName;
 
                     // Open the file
-                    using (FileStream fileStream = File.Create(filename))
+                    using (Stream fileStream = container.OpenFile(filename, FileMode.Create))
                     {
                         // Convert the object to XML data and put it in the stream
                         XmlSerializer serializer = new XmlSerializer(typeof(List<int>));
@@ -167,7 +163,7 @@ namespace HappyPong.PelteRex
         /// <summary>
         /// Blocks the calling thread until the container opens.
         /// </summary>
-        static StorageContainer OpenContainer(StorageDevice storageDevice, string saveGameName)
+        internal static StorageContainer OpenContainer(StorageDevice storageDevice, string saveGameName)
         {
             IAsyncResult result = storageDevice.BeginOpenContainer(saveGameName, null, null);
 

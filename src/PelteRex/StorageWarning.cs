@@ -78,11 +78,14 @@ namespace HappyPong.PelteRex
         }
 
         /// <summary>
-        /// Only the not-chosen warning reads input here.
+        /// The pull warning takes the input when both are raised, as Draw shows it first.
         /// </summary>
         public void Update()
         {
-            UpdateDeviceNotChosenWarning();
+            if (IsDevicePullWarning)
+                UpdateDevicePullWarning();
+            else
+                UpdateDeviceNotChosenWarning();
         }
 
         /// <summary>
@@ -172,9 +175,8 @@ namespace HappyPong.PelteRex
         {
             HUD.DrawReadBk(spriteBatch);
 
-            // isContinue decides which option gets the highlight border and which control hint is
-            // shown. It is separate from the isContinue* flags changed by Up and Down.
-            if (isContinue)
+            // The option Up and Down chose gets the highlight border and its control hint.
+            if (isContinueDevicePull)
             {
                 HUD.DrawBorder(spriteBatch, wordDevicePull_Continue, true, false);
                 HUD.DrawControlWords(spriteBatch, true, false, false, false, false, false, false, true, false, false);
@@ -197,7 +199,7 @@ namespace HappyPong.PelteRex
         {
             HUD.DrawReadBk(spriteBatch);
 
-            if (isContinue)
+            if (isContinueDeviceNotChosen)
             {
                 HUD.DrawBorder(spriteBatch, wordDeviceNotChosen_Continue, true, false);
                 HUD.DrawControlWords(spriteBatch, true, false, false, false, false, false, false, true, false, false);
@@ -222,6 +224,7 @@ namespace HappyPong.PelteRex
         /// </summary>
         public void SetUpWords(Microsoft.Xna.Framework.Content.ContentManager Content)
         {
+            warningSound = Content.Load<SoundEffect>("SoundFX/warning");
             dWord_DevicePull = HUD.optionsText.dSaveWarning;
             ddWord_DevicePull = HUD.optionsText.ddSaveWarning;
             dddWord_DevicePull = HUD.optionsText.dddSaveWarning;

@@ -1,0 +1,129 @@
+using System;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Storage;
+using HappyPong.PelteRex;
+
+namespace HappyPong
+{
+    /// <summary>
+    /// The storage device: choosing it, the warnings when there is none or it is pulled, the
+    /// saved options and score tables read at start, a finished game's score recorded, and the
+    /// display options put on the window.
+    /// </summary>
+    public partial class Game1
+    {
+        /// <summary>The player of the game being played; RecordFinishedGame reads its score.</summary>
+        public static PlayerStruct player;
+        /// <summary>
+        /// Set on a frame the storage warnings showed and read the menu input, so the screen
+        /// under them must not read it that frame.
+        /// </summary>
+        public static bool isStorageWarningInput;
+
+        /// <summary>The device choice under way, finished when it IsCompleted.</summary>
+        static IAsyncResult deviceResult;
+        static GraphicsDeviceManager displayGraphics;
+
+        /// <summary>
+        /// Scales what is drawn in SCREEN_WIDTH x SCREEN_HEIGHT to the back buffer the display
+        /// options chose; pass it to SpriteBatch.Begin.
+        /// </summary>
+        public static Matrix DisplayScale
+        {
+            get
+            {
+                PresentationParameters parameters = displayGraphics.GraphicsDevice.PresentationParameters;
+                return Matrix.CreateScale(parameters.BackBufferWidth / (float)SCREEN_WIDTH, parameters.BackBufferHeight / (float)SCREEN_HEIGHT, 1f);
+            }
+        }
+
+        /// <summary>Starts the choice of a storage device; UpdateStorage takes the device when it IsCompleted.</summary>
+        public static void BeginGetStorageDevice_usingIsCompleted()
+        {
+            deviceResult = StorageDevice.BeginShowSelector(null, null);
+        }
+
+        /// <summary>
+        /// Sets the back buffer (and so the window) size and full screen, when they change. Full
+        /// screen covers the desktop, so its back buffer is the desktop's size.
+        /// </summary>
+        public static void ApplyDisplay(Point size, bool isFullScreen)
+        {
+            if (isFullScreen)
+                size = new Point(GraphicsAdapter.DefaultAdapter.CurrentDisplayMode.Width, GraphicsAdapter.DefaultAdapter.CurrentDisplayMode.Height);
+            if (displayGraphics.PreferredBackBufferWidth == size.X && displayGraphics.PreferredBackBufferHeight == size.Y &&
+                displayGraphics.IsFullScreen == isFullScreen)
+                return;
+            displayGraphics.PreferredBackBufferWidth = size.X;
+            displayGraphics.PreferredBackBufferHeight = size.Y;
+            displayGraphics.IsFullScreen = isFullScreen;
+            displayGraphics.ApplyChanges();
+        }
+
+        partial void InitializeStorage()
+        {
+            displayGraphics = graphics;
+            // Full screen covers the desktop as it is rather than changing its mode.
+            graphics.HardwareModeSwitch = false;
+
+            // GameFiles chooses the device when none is chosen yet.
+            GameFiles.InitilizeHighScores();
+            HUD.optionsText.ReadFileValues();
+            HUD.optionsText.SetCurrentValuesToFile();
+            highScoreFiles.Load();
+
+            storageWarning.SetUpWords(Content);
+            if (storageWarning.IsDeviceNotChosen())
+                ShowStorageWarning(WarningState.NoProfile);
+        }
+
+        partial void UpdateStorage(GameTime gameTime)
+        {
+            bool isWarningShown = warningsToShow == WarningState.NoDevice || warningsToShow == WarningState.NoProfile;
+
+            if (getChooseDevice)
+            {
+                getChooseDevice = false;
+                BeginGetStorageDevice_usingIsCompleted();
+            }
+
+            if (deviceResult != null && deviceResult.IsCompleted)
+            {
+                StorageDevice = StorageDevice.EndShowSelector(deviceResult);
+                deviceResult = null;
+                if (storageWarning.IsDeviceNotChosen())
+                    ShowStorageWarning(WarningState.NoProfile);
+                else
+                {
+                    // The tables on the newly chosen device replace the ones in use, so a later
+                    // save does not write over them.
+                    GameFiles.InitilizeHighScores();
+                    highScoreFiles.Load();
+                }
+            }
+
+            if (isWarningShown)
+            {
+                storageWarning.Update();
+                if (!storageWarning.IsDevicePullWarning && !storageWarning.IsDeviceNotChosenWarning)
+                    warningsToShow = WarningState.None;
+            }
+            else if (warningsToShow == WarningState.None && storageWarning.IsDevicePulled(StorageDevice))
+                ShowStorageWarning(WarningState.NoDevice);
+
+            isStorageWarningInput = isWarningShown || warningsToShow == WarningState.NoDevice || warningsToShow == WarningState.NoProfile;
+        }
+
+        static void ShowStorageWarning(WarningState warning)
+        {
+            warningsToShow = warning;
+            storageWarning.warningSound.Play();
+        }
+
+        partial void RecordFinishedGame()
+        {
+            highScoreFiles.RecordGame(gameVariant, player, stat.level);
+        }
+    }
+}

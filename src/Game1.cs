@@ -224,7 +224,7 @@ namespace HappyPong
                 if (HUD.GetSelectCommands() == HUD.SelectCommands.OK)
                     warningsToShow = WarningState.None;
             }
-            else if (warningsToShow == WarningState.None)
+            else if (warningsToShow == WarningState.None && !isStorageWarningInput)
             {
                 UpdateScreen(gameTime, deltaTime);
             }
@@ -495,7 +495,8 @@ namespace HappyPong
             GraphicsDevice.SetRenderTarget(null);
             GraphicsDevice.Clear(Color.Black);
             spriteBatch.Begin();
-            TransitionClass.DrawFadeTransitions(spriteBatch, frameTarget, screenRect);
+            // The frame is stretched to the back buffer the display options chose.
+            TransitionClass.DrawFadeTransitions(spriteBatch, frameTarget, GraphicsDevice.PresentationParameters.Bounds);
             spriteBatch.End();
             base.Draw(gameTime);
         }
@@ -519,11 +520,6 @@ namespace HappyPong
         public static bool CheckKey(GameKeys key, Condition condition)
         {
             return InputClass.IsKeyInCondition(key, condition);
-        }
-
-        /// <summary>Starts the choice of a storage device.</summary>
-        public static void BeginGetStorageDevice_usingIsCompleted()
-        {
         }
 
         public static int getRandomValue(int range)

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Storage;
 using HappyPong.PelteRex;
 using HappyPong.PrimaryClasses;
@@ -170,6 +171,7 @@ namespace HappyPong
         {
             spriteBatch = new SpriteBatch(GraphicsDevice);
             frameTarget = InitializeRenderTarget(GraphicsDevice, screenRect);
+            LoadEffects();
 
             FontClass.LoadContent(Content);
             HUD.LoadContent(Content);
@@ -387,6 +389,7 @@ namespace HappyPong
                     {
                         isRestart = false;
                         isPlayingGame = true;
+                        AudioClass.StartGameSong = GetChosenSong();
                         StartNewGame();
                     }
                     break;
@@ -417,6 +420,19 @@ namespace HappyPong
                     HUD.ResetGotoScreen_BigGraph(isDemo);
                     break;
             }
+        }
+
+        /// <summary>The game song for the music type chosen on the Customization screen.</summary>
+        static Song GetChosenSong()
+        {
+            switch (HUD.customazationText.musicType)
+            {
+                case HUD.CustomazationMessages.MusicType.Relaxing:
+                    return AudioClass.BenevolentSoul;
+                case HUD.CustomazationMessages.MusicType.Pumpin:
+                    return AudioClass.PowerBeat;
+            }
+            return AudioClass.EndevoringStruggle;
         }
 
         /// <summary>The game mode highlighted when ChooseGameMode was left; SuprizeMe picks one.</summary>
@@ -455,11 +471,20 @@ namespace HappyPong
 
         protected override void Draw(GameTime gameTime)
         {
-            GraphicsDevice.SetRenderTarget(frameTarget);
-            GraphicsDevice.Clear(Color.Black);
-
             if (curUpdateScreen == CurrentUpdateScreen.GAME || curUpdateScreen == CurrentUpdateScreen.Pause)
+            {
+                GraphicsDevice.SetRenderTarget(playTarget);
+                GraphicsDevice.Clear(Color.Black);
                 DrawPlay(spriteBatch);
+                GraphicsDevice.SetRenderTarget(frameTarget);
+                GraphicsDevice.Clear(Color.Black);
+                DrawPlayFrame(gameTime);
+            }
+            else
+            {
+                GraphicsDevice.SetRenderTarget(frameTarget);
+                GraphicsDevice.Clear(Color.Black);
+            }
 
             spriteBatch.Begin();
             switch (curUpdateScreen)

@@ -1145,7 +1145,7 @@ namespace HappyPong
 
             bigText.borderWord.ConfineWord(GetTransBorderRect());
             bigText.borderWord.getRows();
-            bigText.borderWord.length = dataText.borderWord.getLength();
+            bigText.borderWord.length = bigText.borderWord.getLength();
         }
 
         static void StartTransformValues_BigGraph()

@@ -126,11 +126,11 @@ namespace HappyPong
                 Color c = Color.White;
                 if (isFadeIn)
                 {
-                    TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
                 }
                 else
                 {
-                    TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
                 }
 
                 spriteBatch.Draw(tex_Yes_Objective_Ball, rect_Yes_Objective, c);
@@ -150,11 +150,11 @@ namespace HappyPong
                 Color c = Color.White;
                 if (isFadeIn)
                 {
-                    TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
                 }
                 else
                 {
-                    TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
                 }
 
                 spriteBatch.Draw(tex_Yes_Objective_Weapon, rect_Yes_Objective, c);
@@ -174,11 +174,11 @@ namespace HappyPong
                 Color c = Color.White;
                 if (isFadeIn)
                 {
-                    TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
                 }
                 else
                 {
-                    TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
                 }
 
                 spriteBatch.Draw(tex_Yes_Objective_Kill, rect_Yes_Objective, c);
@@ -198,11 +198,11 @@ namespace HappyPong
                 Color c = Color.White;
                 if (isFadeIn)
                 {
-                    TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
                 }
                 else
                 {
-                    TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
                 }
 
                 spriteBatch.Draw(tex_Yes_Objective_Bomb, rect_Yes_Objective, c);
@@ -222,11 +222,11 @@ namespace HappyPong
                 Color c = Color.White;
                 if (isFadeIn)
                 {
-                    TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
                 }
                 else
                 {
-                    TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
                 }
 
                 spriteBatch.Draw(tex_Yes_Objective_Item, rect_Yes_Objective, c);
@@ -246,11 +246,11 @@ namespace HappyPong
                 Color c = Color.White;
                 if (isFadeIn)
                 {
-                    TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByOutTime_Transparent(timer, TotlaTime, c);
                 }
                 else
                 {
-                    TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
+                    c = TransitionClass.FadeByInTime_Transparent(timer, TotlaTime, c);
                 }
 
                 spriteBatch.Draw(tex_Yes_Objective_Doom, rect_Yes_Objective, c);

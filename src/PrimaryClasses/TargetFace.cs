@@ -289,8 +289,8 @@ namespace HappyPong.PrimaryClasses
         {
             RenderTarget2D faceRender = Game1.InitializeRenderTarget(graphics, TargetRect);
 
-            graphics.Clear(Color.Transparent);
             graphics.SetRenderTarget(faceRender);
+            graphics.Clear(Color.Transparent);
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend);
             int[] featureIndexes = new int[bodyFeatureCollection.Count];
             for (int i = 0; i < bodyFeatureCollection.Count; i++)
@@ -342,8 +342,8 @@ namespace HappyPong.PrimaryClasses
         {
             RenderTarget2D letterRender = Game1.InitializeRenderTarget(graphics, new Rectangle(0, 0, FontClass.fontWidth, FontClass.fontHeight));
 
-            graphics.Clear(Color.Transparent);
             graphics.SetRenderTarget(letterRender);
+            graphics.Clear(Color.Transparent);
             spriteBatch.Begin(SpriteSortMode.BackToFront, BlendState.AlphaBlend);
 
             // letterList[i] holds a column and a row in the font sheet. For example, cell (3, 2)

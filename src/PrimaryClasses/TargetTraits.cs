@@ -1286,7 +1286,7 @@ namespace HappyPong.PrimaryClasses
 			{
 				bool AccessSuccess = false;
 
-				if (!sizeManager.isAllTraitsAuthorized)
+				if (!speedManager.isAllTraitsAuthorized)
 				{
 					List<Speed> currentUnauthorizedTraits = speedManager.GetUnauthorizedTraits();
 
@@ -1600,7 +1600,7 @@ namespace HappyPong.PrimaryClasses
 
             //GROUP  NULLIFIER BASED ON LEVEL
             {
-            float percent = Game1.stat.level / 50;
+            float percent = Game1.stat.level / 50f;
             percent = (percent > 0.3f ? 0.3f : percent);
               // A random roll below the level-based percent leaves this cell empty. The percent is
               // capped at 0.3.
@@ -1681,7 +1681,7 @@ namespace HappyPong.PrimaryClasses
             //GROUP  NULLIFIER BASED ON LEVEL
             if (Game1.gameVariant == Game1.GameVariant.Classic)
             {
-              float percent = Game1.stat.level / 30;
+              float percent = Game1.stat.level / 30f;
               percent = (percent > 0.75 ? 0.75f : percent);
               if (rand.NextDouble() < percent) { continue; }
             }

@@ -222,7 +222,7 @@ namespace HappyPong.Sprites
                 if (spriteRect.X < playArea.X)
                 {
                     // fix the sprite position
-                    spriteRect.X = playArea.X;
+                    spritePos.X = playArea.X;
 
                     // change the velocity
                     velocity.X *= -1;
@@ -232,7 +232,7 @@ namespace HappyPong.Sprites
                 if (spriteRect.X + spriteRect.Width > playArea.X + playArea.Width)
                 {
                     // fix the sprite position
-                    spriteRect.X = playArea.X + playArea.Width - spriteRect.Width;
+                    spritePos.X = playArea.X + playArea.Width - spriteRect.Width;
 
                     //change the velocity
                     velocity.X *= -1;

@@ -197,7 +197,7 @@ namespace HappyPong.Sprites
 
             // This is the value before any miss. UpdateBulletMiss overwrites it with a real
             // percentage the first time a shot misses.
-            P1_BulletAcc = 100000f;
+            P1_BulletAcc = 100f;
             P2_BulletAcc = 0f;
 
             numBbqSauce = 0;
@@ -304,7 +304,7 @@ namespace HappyPong.Sprites
                 bullet = new Bullet(targetBulletTex, trailTexture, owner, isMachineGun, false);
             }
 
-            bullet.Initialize( velocity, spawnPoint, bulletWidth, bulletHeight, true);
+            bullet.Initialize( velocity, spawnPoint, bulletWidth, bulletHeight, isPaddleBullet);
 
             return bullet;
         }
@@ -319,7 +319,7 @@ namespace HappyPong.Sprites
             // Lasers pass the laser texture as their trail, so they never show the bubble trail.
             Bullet lazer = new Bullet(lazerTexture, lazerTexture, owner, isMachineGun, true);
 
-            lazer.Initialize(velocity, spawnPoint, LazerWidth, LazerHeight, true);
+            lazer.Initialize(velocity, spawnPoint, LazerWidth, LazerHeight, isPaddleBullet);
 
             return lazer;
         }

@@ -241,9 +241,6 @@ namespace HappyPong.Sprites
             SetChallegngLevel(Game1.challengeLevel);       
             bulletsInMachineGun = 75;
             doomLazerTimer = 0;
-            // This overwrites the value just chosen by SetChallegngLevel, so after Reset the
-            // settle time is always doomLazerSettleTimebase.
-            doomLazerSettleTime = doomLazerSettleTimebase;
             activateDoom = false;
             isDoomOn = false;
             launchAnimeList.Clear();

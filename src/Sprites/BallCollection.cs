@@ -152,6 +152,7 @@ namespace HappyPong.Sprites
                     {
 
                         doneCollisions.Add(new int[] { i, j });
+                        smoke.CreateBallBallSmoke(new Vector2(b1.spriteRect.Center.X, b1.spriteRect.Center.Y));
                         Physics.PerformElasticCollision(ref b1.velocity, 1,
                             ref b2.velocity, 1);
 
@@ -223,6 +224,8 @@ namespace HappyPong.Sprites
 
         private bool UpdateIndividualCollisions(SmokeCollection smoke, int i, Ball ball)
         {
+            if (ball.isPaddleHit) smoke.CreatePaddleBallSmoke(new Vector2(ball.spriteRect.Center.X, ball.spriteRect.Bottom));
+            if (ball.isWallHit) smoke.CreateBallWallSmoke(new Vector2(ball.spriteRect.Center.X, ball.spriteRect.Center.Y));
             if (ball.isKill)
             {
                 ballList.Remove(ballList[i]);

@@ -298,13 +298,20 @@ namespace HappyPong.Sprites
 
 
 
-            UpdateXboxVelocity();
+            // The pad drives the paddle once it is the active controller; otherwise the keyboard does.
+            if (InputClass.isActiveControllorSet)
+                UpdateXboxVelocity();
+            else
+                UpdateVelocity();
             UpdateReverseControl(deltaTime);
             // Position step scales with level. At level 5 a 1/60 s frame moves by velocity ×
             // 50/60.
             UpdatePosition(deltaTime * (45 +Game1.stat.level));
-            UpdateLaunches_XBOX(deltaTime,isBallsOnPaddle);
-            // Once the laser is on, idle time stops accumulating until Reset clears isDoomOn.
+            if (InputClass.isActiveControllorSet)
+                UpdateLaunches_XBOX(deltaTime,isBallsOnPaddle);
+            else
+                UpdateLaunches_PC(deltaTime, isBallsOnPaddle);
+            // Once the laser is on, idle time stops accumulating until the owner or Reset clears isDoomOn.
             if(!isDoomOn)
             {
                 UpdateDoomCheck(deltaTime);
@@ -386,8 +393,8 @@ namespace HappyPong.Sprites
 
                     doomLazerTimer += deltaTime;
 
-                    // activateDoom latches true and stays so until Reset. The owner is expected to
-                    // consume it and set isDoomOn.
+                    // activateDoom latches true until the owner clears it or Reset runs. The owner is
+                    // expected to consume it and set isDoomOn.
                     if (doomLazerTimer >= doomLazerSettleTime)
                     {
                         activateDoom = true;

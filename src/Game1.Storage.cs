@@ -13,8 +13,6 @@ namespace HappyPong
     /// </summary>
     public partial class Game1
     {
-        /// <summary>The player of the game being played; RecordFinishedGame reads its score.</summary>
-        public static PlayerStruct player;
         /// <summary>
         /// Set on a frame the storage warnings showed and read the menu input, so the screen
         /// under them must not read it that frame.
@@ -110,7 +108,7 @@ namespace HappyPong
 
         partial void RecordFinishedGame()
         {
-            highScoreFiles.RecordGame(gameVariant, player, stat.level);
+            highScoreFiles.RecordGame(gameVariant, playerOne, stat.level);
         }
     }
 }

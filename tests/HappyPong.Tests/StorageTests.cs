@@ -78,7 +78,7 @@ namespace HappyPong.Tests
         {
             StorageSteps.Start(fixture);
             Game1.gameVariant = Game1.GameVariant.BallsOnly;
-            Game1.player.score = 987654;
+            Game1.playerOne.score = 987654;
             Game1.stat.level = 7;
             StorageSteps.Call(fixture, "RecordFinishedGame");
 
@@ -113,9 +113,9 @@ namespace HappyPong.Tests
             // The all-time flag follows GameFiles' own table: a tie with its last entry is no entry.
             StorageSteps.Start(fixture);
             List<int> allTime = new List<int>(GameFiles.HighScores);
-            Game1.player.score = allTime[GameFiles.NUMBER_OF_FIELDS - 1];
+            Game1.playerOne.score = allTime[GameFiles.NUMBER_OF_FIELDS - 1];
             FileSaveTutorial files = new FileSaveTutorial();
-            files.RecordGame(Game1.GameVariant.Classic, Game1.player, 1);
+            files.RecordGame(Game1.GameVariant.Classic, Game1.playerOne, 1);
             Assert.False(files.isHighScore_AllTime);
             Assert.Equal(allTime, GameFiles.HighScores);
         }

@@ -51,8 +51,8 @@ namespace HappyPong
             // Volcano: it rumbles upward with the lava's pulse.
             if (effects.isvolcano)
                 offset.Y -= Math.Abs((float)Math.Sin(time * 6)) * yPercent;
-            // Flipping: every eight seconds the frame turns upside down, and back.
-            if (effects.isFlipping && (int)(time / 8) % 2 == 1)
+            // Flipping: the frame is turned upside down.
+            if (effects.isFlipping)
                 scale.Y = -scale.Y;
 
             spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend);

@@ -1,0 +1,84 @@
+using System;
+using System.Reflection;
+using HappyPong;
+using HappyPong.PrimaryClasses;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+using Xunit;
+
+namespace HappyPong.Tests
+{
+    [Collection("Game")]
+    public class EffectsTests
+    {
+        readonly GameFixture fixture;
+
+        public EffectsTests(GameFixture fixture)
+        {
+            this.fixture = fixture;
+            Game1.warningsToShow = Game1.WarningState.None;
+        }
+
+        /// <summary>Customization's Start, as the player reaches the game.</summary>
+        void StartFromCustomization(Action choose)
+        {
+            fixture.GoTo(Game1.CurrentUpdateScreen.Customazation);
+            choose();
+            fixture.Press(Keys.Up);                   // Start Game
+            fixture.Frames(20);
+            fixture.Press(Keys.Enter);
+            fixture.Settle();
+            Assert.Equal(Game1.CurrentUpdateScreen.GAME, Game1.curUpdateScreen);
+        }
+
+        /// <summary>The share of pixels where the frame on screen differs from the play frame.</summary>
+        double DrawnChange()
+        {
+            fixture.Game.RunOneFrame();
+            Color[] play = Pixels("playTarget"), frame = Pixels("frameTarget");
+            int changed = 0;
+            for (int i = 0; i < play.Length; i++)
+                if (play[i] != frame[i])
+                    changed++;
+            return (double)changed / play.Length;
+        }
+
+        Color[] Pixels(string target)
+        {
+            RenderTarget2D texture = (RenderTarget2D)typeof(Game1).GetField(target, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fixture.Game);
+            Color[] pixels = new Color[texture.Width * texture.Height];
+            texture.GetData(pixels);
+            return pixels;
+        }
+
+        [Fact]
+        public void EachScreenEffectChangesTheFrameAndNoneLeavesItAsPlayed()
+        {
+            StartFromCustomization(() => { });
+            Assert.True(DrawnChange() < 0.01);
+
+            string[] flags = { "isWarping", "isScolling", "isEarthquake", "isHallusanation", "isFlipping", "isliquify", "istechnoColor", "isbarcode", "isvolcano", "isfullThrotel" };
+            foreach (string flag in flags)
+            {
+                object effects = HUD.customazationText;
+                typeof(HUD.CustomazationMessages).GetField(flag).SetValue(effects, true);
+                HUD.customazationText = (HUD.CustomazationMessages)effects;
+                double change = DrawnChange();
+                typeof(HUD.CustomazationMessages).GetField(flag).SetValue(effects, false);
+                HUD.customazationText = (HUD.CustomazationMessages)effects;
+                Assert.True(change > 0.05, flag + " changed " + change);
+            }
+        }
+
+        [Fact]
+        public void TheMusicTypeChoosesTheGameSong()
+        {
+            StartFromCustomization(() => HUD.customazationText.musicType = HUD.CustomazationMessages.MusicType.Relaxing);
+            Assert.Same(AudioClass.BenevolentSoul, MediaPlayer.Queue.ActiveSong);
+            StartFromCustomization(() => HUD.customazationText.musicType = HUD.CustomazationMessages.MusicType.Pumpin);
+            Assert.Same(AudioClass.PowerBeat, MediaPlayer.Queue.ActiveSong);
+        }
+    }
+}

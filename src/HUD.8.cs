@@ -214,7 +214,8 @@ namespace HappyPong
             if (hints.Count > 0)
             {
                 Rectangle strip = Game1.CalculateRectangleLocation(Game1.textAreaRect, 5, 93, 90, 7);
-                Words hintWord = new Words(string.Join("   ", hints), FontClass.getSize(80, Game1.textAreaRect.Width), strip, Color.White);
+                string hintLine = string.Join("   ", hints);
+                Words hintWord = new Words(hintLine, FontClass.getSize(System.Math.Max(72, hintLine.Length), strip.Width), strip, Color.White);
                 FontClass.DrawWord(spriteBatch, hintWord);
             }
             if (isLeft)

@@ -14,22 +14,14 @@ namespace HappyPong
     /// </summary>
     public partial class Game1
     {
+        /// <summary>The play area is drawn here, then put on the frame with the effects.</summary>
         RenderTarget2D playTarget;
-        /// <summary>One white pixel, stretched for the bars and glows.</summary>
-        Texture2D pixelTex;
         float discoTime;
         float blendTime;
         Color technoColor = Color.White;
         int blendNode;
         List<BlendState> blendList = new List<BlendState> { BlendState.Additive, BlendState.AlphaBlend, BlendState.NonPremultiplied };
         BlendState hallusinateBlend = BlendState.Additive;
-
-        void LoadEffects()
-        {
-            playTarget = InitializeRenderTarget(GraphicsDevice, screenRect);
-            pixelTex = new Texture2D(GraphicsDevice, 1, 1);
-            pixelTex.SetData(new[] { Color.White });
-        }
 
         /// <summary>
         /// Puts the play frame on the frame's render target with every effect that is on.
@@ -80,13 +72,13 @@ namespace HappyPong
             {
                 discoTime += deltaTime;
                 technoColor = light.discoLight(technoColor, random.Next(), 0.25f, ref discoTime, false);
-                spriteBatch.Draw(pixelTex, screenRect, technoColor * 0.35f);
+                spriteBatch.Draw(whiteTex, screenRect, technoColor * 0.35f);
             }
             // Volcano: a lava glow rises and falls from the bottom of the screen.
             if (effects.isvolcano)
             {
                 int lavaHeight = (int)(screenRect.Height * (0.2f + 0.15f * (float)Math.Sin(time * 1.5f)));
-                spriteBatch.Draw(pixelTex, new Rectangle(0, screenRect.Height - lavaHeight, screenRect.Width, lavaHeight), Color.OrangeRed * 0.45f);
+                spriteBatch.Draw(whiteTex, new Rectangle(0, screenRect.Height - lavaHeight, screenRect.Width, lavaHeight), Color.OrangeRed * 0.45f);
             }
             spriteBatch.End();
 
@@ -97,7 +89,7 @@ namespace HappyPong
                 int barSpacing = (int)(xPercent * 4);
                 int shift = (int)(time * xPercent * 6) % barSpacing;
                 for (int x = shift - barSpacing; x < screenRect.Width; x += barSpacing)
-                    spriteBatch.Draw(pixelTex, new Rectangle(x, 0, barSpacing / 3, screenRect.Height), Color.Black * 0.6f);
+                    spriteBatch.Draw(whiteTex, new Rectangle(x, 0, barSpacing / 3, screenRect.Height), Color.Black * 0.6f);
                 spriteBatch.End();
             }
         }

@@ -171,7 +171,7 @@ namespace HappyPong
         {
             spriteBatch = new SpriteBatch(GraphicsDevice);
             frameTarget = InitializeRenderTarget(GraphicsDevice, screenRect);
-            LoadEffects();
+            playTarget = InitializeRenderTarget(GraphicsDevice, screenRect);
 
             FontClass.LoadContent(Content);
             HUD.LoadContent(Content);

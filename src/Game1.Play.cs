@@ -81,6 +81,7 @@ namespace HappyPong
             playerOne = new PlayerStruct();
             health = START_HEALTH;
             isGameOver = false;
+            MessageClass.ResetMessages();
 
             paddle.Initialize();
             balls.Reset(paddle);
@@ -481,6 +482,11 @@ namespace HappyPong
                     tutorialTimer = 0;
                     tutorialObjective++;
                     isTutorialOver = tutorialObjective == TUTORIAL_OBJECTIVES;
+                    if (isTutorialOver)
+                    {
+                        AudioClass.PlayStartOfGameSound();
+                        MessageClass.initializeStartMessage("Go!", playAreaRect, 1.5f, Color.White, -1, FontClass.getSize(6, playAreaRect.Width), 12);
+                    }
                 }
             }
         }
@@ -533,6 +539,7 @@ namespace HappyPong
             health = 0;
             stat.AddSample(playerOne.score, targets.Count, health, bullets.P1_Bulletsfired, bullets.P1_BulletAcc);
             RecordFinishedGame();
+            MessageClass.initializeGOMessage("Game Over", playAreaRect, 1.5f, Color.Red, -1, FontClass.getSize(12, playAreaRect.Width), 12);
             TransitionClass.ChangeScreens(CurrentUpdateScreen.Data);
         }
         #endregion

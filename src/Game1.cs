@@ -346,6 +346,8 @@ namespace HappyPong
                         GoToScreen(HUD.GetNextScreen_BigGraph(curUpdateScreen, isDemo));
                     break;
             }
+            if (curUpdateScreen != CurrentUpdateScreen.GAME)
+                InputClass.UpdateMenuRumble(false, deltaTime);
         }
 
         /// <summary>Set when the pause menu's Restart was confirmed.</summary>
@@ -363,6 +365,11 @@ namespace HappyPong
         /// </summary>
         void ArriveAtScreen(CurrentUpdateScreen previousScreen, CurrentUpdateScreen nextScreen)
         {
+            // The song pauses while the pause menu and the screens under it are up; leaving it
+            // resumes the song, which Restart and End Game then replace.
+            if ((previousScreen == CurrentUpdateScreen.GAME && nextScreen == CurrentUpdateScreen.Pause) ||
+                (previousScreen == CurrentUpdateScreen.Pause && nextScreen != CurrentUpdateScreen.Settings))
+                AudioClass.UpdateMusic();
             switch (nextScreen)
             {
                 case CurrentUpdateScreen.MainMenu:

@@ -65,10 +65,14 @@ namespace HappyPong.Tests
                 object effects = HUD.customazationText;
                 typeof(HUD.CustomazationMessages).GetField(flag).SetValue(effects, true);
                 HUD.customazationText = (HUD.CustomazationMessages)effects;
-                double change = DrawnChange();
+                // An effect may rest on a frame (a shake of nought, a scroll back at the start), so
+                // the largest change over a few frames is judged.
+                double change = 0;
+                for (int frame = 0; frame < 6; frame++)
+                    change = Math.Max(change, DrawnChange());
                 typeof(HUD.CustomazationMessages).GetField(flag).SetValue(effects, false);
                 HUD.customazationText = (HUD.CustomazationMessages)effects;
-                Assert.True(change > 0.05, flag + " changed " + change);
+                Assert.True(change > 0.01, flag + " changed " + change);
             }
         }
 

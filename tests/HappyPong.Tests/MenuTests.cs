@@ -2,6 +2,7 @@ using HappyPong;
 using HappyPong.PrimaryClasses;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
 using Xunit;
 
 namespace HappyPong.Tests
@@ -126,8 +127,7 @@ namespace HappyPong.Tests
             HUD.highScoreText.ISDEMO = true;
         }
 
-        [Fact]
-        public void PauseRestartsAfterYesAndItsSettingsReturnToThePause()
+        void StartGame()
         {
             fixture.GoTo(Game1.CurrentUpdateScreen.Customazation);
             fixture.Press(Keys.Up);                   // Start Game
@@ -136,6 +136,26 @@ namespace HappyPong.Tests
             fixture.Settle();
             Assert.Equal(Game1.CurrentUpdateScreen.GAME, Game1.curUpdateScreen);
             Assert.True(Game1.isPlayingGame);
+        }
+
+        [Fact]
+        public void PausingPlayPausesTheSongAndResumeResumesIt()
+        {
+            StartGame();
+            Assert.Equal(MediaState.Playing, MediaPlayer.State);
+            fixture.Press(Keys.Escape);
+            fixture.Settle();
+            Assert.Equal(MediaState.Paused, MediaPlayer.State);
+            fixture.Press(Keys.Enter);                // Resume
+            fixture.Settle();
+            Assert.Equal(Game1.CurrentUpdateScreen.GAME, Game1.curUpdateScreen);
+            Assert.Equal(MediaState.Playing, MediaPlayer.State);
+        }
+
+        [Fact]
+        public void PauseRestartsAfterYesAndItsSettingsReturnToThePause()
+        {
+            StartGame();
 
             fixture.Press(Keys.Escape);
             fixture.Settle();
@@ -150,6 +170,7 @@ namespace HappyPong.Tests
             fixture.Press(Keys.Back);
             fixture.Settle();
             Assert.Equal(Game1.CurrentUpdateScreen.Pause, Game1.curUpdateScreen);
+            Assert.Equal(MediaState.Paused, MediaPlayer.State);
 
             fixture.Press(Keys.Down);                 // Restart, then Yes
             fixture.Frames(20);
@@ -159,6 +180,7 @@ namespace HappyPong.Tests
             fixture.Press(Keys.Enter);
             fixture.Settle();
             Assert.Equal(Game1.CurrentUpdateScreen.GAME, Game1.curUpdateScreen);
+            Assert.Equal(MediaState.Playing, MediaPlayer.State);
 
             fixture.Press(Keys.Escape);               // End Game, then Yes
             fixture.Settle();
@@ -170,6 +192,7 @@ namespace HappyPong.Tests
             fixture.Settle();
             Assert.Equal(Game1.CurrentUpdateScreen.MainMenu, Game1.curUpdateScreen);
             Assert.False(Game1.isPlayingGame);
+            Assert.Equal(MediaState.Playing, MediaPlayer.State);
         }
     }
 }

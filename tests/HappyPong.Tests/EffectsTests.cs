@@ -4,7 +4,6 @@ using HappyPong;
 using HappyPong.PrimaryClasses;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Xunit;
 
@@ -19,18 +18,6 @@ namespace HappyPong.Tests
         {
             this.fixture = fixture;
             Game1.warningsToShow = Game1.WarningState.None;
-        }
-
-        /// <summary>Customization's Start, as the player reaches the game.</summary>
-        void StartFromCustomization(Action choose)
-        {
-            fixture.GoTo(Game1.CurrentUpdateScreen.Customazation);
-            choose();
-            fixture.Press(Keys.Up);                   // Start Game
-            fixture.Frames(20);
-            fixture.Press(Keys.Enter);
-            fixture.Settle();
-            Assert.Equal(Game1.CurrentUpdateScreen.GAME, Game1.curUpdateScreen);
         }
 
         /// <summary>The share of pixels where the frame on screen differs from the play frame.</summary>
@@ -56,7 +43,7 @@ namespace HappyPong.Tests
         [Fact]
         public void EachScreenEffectChangesTheFrameAndNoneLeavesItAsPlayed()
         {
-            StartFromCustomization(() => { });
+            fixture.StartFromCustomization();
             Assert.True(DrawnChange() < 0.01);
 
             string[] flags = { "isWarping", "isScolling", "isEarthquake", "isHallusanation", "isFlipping", "isliquify", "istechnoColor", "isbarcode", "isvolcano", "isfullThrotel" };
@@ -79,9 +66,9 @@ namespace HappyPong.Tests
         [Fact]
         public void TheMusicTypeChoosesTheGameSong()
         {
-            StartFromCustomization(() => HUD.customazationText.musicType = HUD.CustomazationMessages.MusicType.Relaxing);
+            fixture.StartFromCustomization(() => HUD.customazationText.musicType = HUD.CustomazationMessages.MusicType.Relaxing);
             Assert.Same(AudioClass.BenevolentSoul, MediaPlayer.Queue.ActiveSong);
-            StartFromCustomization(() => HUD.customazationText.musicType = HUD.CustomazationMessages.MusicType.Pumpin);
+            fixture.StartFromCustomization(() => HUD.customazationText.musicType = HUD.CustomazationMessages.MusicType.Pumpin);
             Assert.Same(AudioClass.PowerBeat, MediaPlayer.Queue.ActiveSong);
         }
     }

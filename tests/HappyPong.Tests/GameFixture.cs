@@ -69,6 +69,19 @@ namespace HappyPong.Tests
             Settle();
         }
 
+        /// <summary>Customization's Start Game, as the player reaches play, after choose has set its choices.</summary>
+        public void StartFromCustomization(Action choose = null)
+        {
+            GoTo(Game1.CurrentUpdateScreen.Customazation);
+            choose?.Invoke();
+            Press(Keys.Up);                           // Start Game
+            Frames(20);
+            Press(Keys.Enter);
+            Settle();
+            Assert.Equal(Game1.CurrentUpdateScreen.GAME, Game1.curUpdateScreen);
+            Assert.True(Game1.isPlayingGame);
+        }
+
         public void Dispose()
         {
             Game.Dispose();

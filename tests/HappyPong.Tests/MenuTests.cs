@@ -127,21 +127,10 @@ namespace HappyPong.Tests
             HUD.highScoreText.ISDEMO = true;
         }
 
-        void StartGame()
-        {
-            fixture.GoTo(Game1.CurrentUpdateScreen.Customazation);
-            fixture.Press(Keys.Up);                   // Start Game
-            fixture.Frames(20);
-            fixture.Press(Keys.Enter);
-            fixture.Settle();
-            Assert.Equal(Game1.CurrentUpdateScreen.GAME, Game1.curUpdateScreen);
-            Assert.True(Game1.isPlayingGame);
-        }
-
         [Fact]
         public void PausingPlayPausesTheSongAndResumeResumesIt()
         {
-            StartGame();
+            fixture.StartFromCustomization();
             Assert.Equal(MediaState.Playing, MediaPlayer.State);
             fixture.Press(Keys.Escape);
             fixture.Settle();
@@ -155,7 +144,7 @@ namespace HappyPong.Tests
         [Fact]
         public void PauseRestartsAfterYesAndItsSettingsReturnToThePause()
         {
-            StartGame();
+            fixture.StartFromCustomization();
 
             fixture.Press(Keys.Escape);
             fixture.Settle();

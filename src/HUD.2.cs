@@ -267,8 +267,8 @@ namespace HappyPong
         /// </summary>
         private static void UpdateTransformValues_Options()
         {
-            SetTransformWordColor_Options(prevButton_Options, GetTransToActiveColor());
-            SetTransformWordColor_Options(activeButton_Options, GetTransToNonActiveColor());
+            SetTransformWordColor_Options(prevButton_Options, GetTransToNonActiveColor());
+            SetTransformWordColor_Options(activeButton_Options, GetTransToActiveColor());
 
             // ConfineWord must come before getRows and getLength, because both read the rectangle
             // the word was just confined to.

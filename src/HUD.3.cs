@@ -381,11 +381,8 @@ namespace HappyPong
 
         private static void UpdateTransformValues_Customazation()
         {
-            // During a transform the previous button receives GetTransToActiveColor and the new
-            // active button receives GetTransToNonActiveColor; the pairing is crossed against the
-            // names, so changing either side changes which word fades toward which color.
-            SetTransformWordColor_Customazation(prevButton_Customazation, GetTransToActiveColor());
-            SetTransformWordColor_Customazation(activeButton_Customazation, GetTransToNonActiveColor());
+            SetTransformWordColor_Customazation(prevButton_Customazation, GetTransToNonActiveColor());
+            SetTransformWordColor_Customazation(activeButton_Customazation, GetTransToActiveColor());
 
             // Only the border word is re-framed each frame; after ConfineWord changes its
             // rectangle, the rows and length are recomputed so the drawn frame matches the new
@@ -959,8 +956,8 @@ namespace HappyPong
         }
         private static void UpdateTransformValues_Pause()
         {
-            SetTransformWordColor_Pause(prevButton_Pause, GetTransToActiveColor());
-            SetTransformWordColor_Pause(activeButton_Pause, GetTransToNonActiveColor());
+            SetTransformWordColor_Pause(prevButton_Pause, GetTransToNonActiveColor());
+            SetTransformWordColor_Pause(activeButton_Pause, GetTransToActiveColor());
 
             pauseText.borderWord.ConfineWord(GetTransBorderRect());
 

@@ -190,8 +190,8 @@ namespace HappyPong
 
 		private static void UpdateTransformValues_GameMode()
 		{
-			SetTransformWordColor_GameMode(prevButton_GameMode, GetTransToActiveColor());
-			SetTransformWordColor_GameMode(activeButton_GameMode, GetTransToNonActiveColor());
+			SetTransformWordColor_GameMode(prevButton_GameMode, GetTransToNonActiveColor());
+			SetTransformWordColor_GameMode(activeButton_GameMode, GetTransToActiveColor());
 
 			gameModeText.borderWord.ConfineWord(GetTransBorderRect());
 
@@ -484,8 +484,8 @@ namespace HappyPong
 
 		private static void UpdateTransformValues_Settings()
 		{
-			SetTransformWordColor_Settings(prevButton_Settings, GetTransToActiveColor());
-			SetTransformWordColor_Settings(activeButton_Settings, GetTransToNonActiveColor());
+			SetTransformWordColor_Settings(prevButton_Settings, GetTransToNonActiveColor());
+			SetTransformWordColor_Settings(activeButton_Settings, GetTransToActiveColor());
 
 			settingsText.borderWord.ConfineWord(GetTransBorderRect());
 
@@ -834,8 +834,8 @@ namespace HappyPong
 
 		private static void UpdateTransformValues_Difficulty()
 		{
-			SetTransformWordColor_Difficulty(prevButton_Difficulty, GetTransToActiveColor());
-			SetTransformWordColor_Difficulty(activeButton_Difficulty, GetTransToNonActiveColor());
+			SetTransformWordColor_Difficulty(prevButton_Difficulty, GetTransToNonActiveColor());
+			SetTransformWordColor_Difficulty(activeButton_Difficulty, GetTransToActiveColor());
 
 			difficultyText.borderWord.ConfineWord(GetTransBorderRect());
 

@@ -1019,8 +1019,8 @@ namespace HappyPong
 
         static void UpdateTransformValues_Data()
         {
-            SetTransformWordColor_Data(prevButton_Data, GetTransToActiveColor());
-            SetTransformWordColor_Data(activeButton_Data, GetTransToNonActiveColor());
+            SetTransformWordColor_Data(prevButton_Data, GetTransToNonActiveColor());
+            SetTransformWordColor_Data(activeButton_Data, GetTransToActiveColor());
 
             // The border is re-fitted each frame to the interpolated rectangle. Its rows and
             // length are then recomputed so the drawn outline matches the new size.
@@ -1140,8 +1140,8 @@ namespace HappyPong
 
         static void UpdateTransformValues_BigGraph()
         {
-            SetTransformWordColor_BigGraph(prevButton_BigGraph, GetTransToActiveColor());
-            SetTransformWordColor_BigGraph(activeButton_BigGraph, GetTransToNonActiveColor());
+            SetTransformWordColor_BigGraph(prevButton_BigGraph, GetTransToNonActiveColor());
+            SetTransformWordColor_BigGraph(activeButton_BigGraph, GetTransToActiveColor());
 
             bigText.borderWord.ConfineWord(GetTransBorderRect());
             bigText.borderWord.getRows();

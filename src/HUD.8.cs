@@ -139,21 +139,21 @@ namespace HappyPong
         }
 
         /// <summary>
-        /// The colour of the entry losing focus: every screen hands it to its previous button
-        /// while the move runs.
-        /// </summary>
-        public static Color GetTransToActiveColor()
-        {
-            return HUDTransformations.toNonActiveColor.getTransformColor(TRANSFORMATION_TIME, transformationTimer);
-        }
-
-        /// <summary>
         /// The colour of the entry gaining focus: every screen hands it to its new button while
         /// the move runs.
         /// </summary>
-        public static Color GetTransToNonActiveColor()
+        public static Color GetTransToActiveColor()
         {
             return HUDTransformations.toActiveColor.getTransformColor(TRANSFORMATION_TIME, transformationTimer);
+        }
+
+        /// <summary>
+        /// The colour of the entry losing focus: every screen hands it to its previous button
+        /// while the move runs.
+        /// </summary>
+        public static Color GetTransToNonActiveColor()
+        {
+            return HUDTransformations.toNonActiveColor.getTransformColor(TRANSFORMATION_TIME, transformationTimer);
         }
 
         public static Rectangle GetTransBorderRect()

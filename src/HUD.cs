@@ -403,11 +403,8 @@ namespace HappyPong
         static void UpdateTransformValues_Menu()
         {
 
-           SetTransformWordColor_Menu(prevButton_Main, GetTransToActiveColor());
-            // Both calls look crossed but only mirror each other: the button losing focus takes
-            // the "to active" colour and the new one the "to non-active" colour. Swapping the
-            // getters here changes the visible fade direction.
-            SetTransformWordColor_Menu(activeButton_Main, GetTransToNonActiveColor());
+           SetTransformWordColor_Menu(prevButton_Main, GetTransToNonActiveColor());
+            SetTransformWordColor_Menu(activeButton_Main, GetTransToActiveColor());
 
             // The border is re-confined to the current interpolated rectangle each frame; rows and
             // length must then be recomputed in this order, because the length comes from the rows

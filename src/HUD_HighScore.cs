@@ -344,11 +344,10 @@ namespace HappyPong
         #region Transformation
         private static void UpdateTransformValues_HighScore()
         {
-            // The previous button fades toward the active colour and the current one toward the
-            // non-active colour. This reads reversed, so check against HUD.GetTransToActiveColor
-            // and HUD.GetTransToNonActiveColor before swapping the pair.
-            HUD.SetTransformWordColor_HighScore(HUD.prevButton_HighScore, HUD.GetTransToActiveColor());
-            HUD.SetTransformWordColor_HighScore(HUD.activeButton_HighScore, HUD.GetTransToNonActiveColor());
+            // The previous button fades toward the non-active colour and the current one toward
+            // the active colour.
+            HUD.SetTransformWordColor_HighScore(HUD.prevButton_HighScore, HUD.GetTransToNonActiveColor());
+            HUD.SetTransformWordColor_HighScore(HUD.activeButton_HighScore, HUD.GetTransToActiveColor());
             HUD.highScoreText.borderWord.ConfineWord(HUD.GetTransBorderRect());
             // The row layout and the length are recomputed after every resize, so the border text
             // wraps to the rectangle for this frame.
@@ -962,8 +961,8 @@ namespace HappyPong
 
         private static void UpdateTransformValues_About()
         {
-            HUD.SetTransformWordColor_About(HUD.prevButton_About, HUD.GetTransToActiveColor());
-            HUD.SetTransformWordColor_About(HUD.activeButton_About, HUD.GetTransToNonActiveColor());
+            HUD.SetTransformWordColor_About(HUD.prevButton_About, HUD.GetTransToNonActiveColor());
+            HUD.SetTransformWordColor_About(HUD.activeButton_About, HUD.GetTransToActiveColor());
             HUD.aboutText.borderWord.ConfineWord(HUD.GetTransBorderRect());
             HUD.aboutText.borderWord.getRows();
             HUD.aboutText.borderWord.length = HUD.aboutText.borderWord.getLength();

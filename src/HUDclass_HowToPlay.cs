@@ -534,8 +534,8 @@ namespace HappyPong
         /// </summary>
         private static void UpdateTransformValues_HowToPlay()
         {
-            SetTransformWordColor_HowToPlay(prevButton_HowToPlay, GetTransToActiveColor());
-            SetTransformWordColor_HowToPlay(activeButton_HowToPlay, GetTransToNonActiveColor());
+            SetTransformWordColor_HowToPlay(prevButton_HowToPlay, GetTransToNonActiveColor());
+            SetTransformWordColor_HowToPlay(activeButton_HowToPlay, GetTransToActiveColor());
             howToPlayText.borderWord.ConfineWord(GetTransBorderRect());
             howToPlayText.borderWord.getRows();
             howToPlayText.borderWord.length = howToPlayText.borderWord.getLength();

@@ -55,9 +55,7 @@ namespace HappyPong.PrimaryClasses
 
             if (isFrameRand)
             {
-                // Random.Next's upper bound is exclusive, so this start never picks the last
-                // column or row; SetRandomFrame adds 1 and can.
-                framePos = new Point(rand.Next(0, Xframes), rand.Next(0, Yframes));
+                framePos = new Point(rand.Next(0, Xframes + 1), rand.Next(0, Yframes + 1));
             }
             else
             {
@@ -90,7 +88,7 @@ namespace HappyPong.PrimaryClasses
 
             if (isFrameRand)
             {
-                framePos = new Point(rand.Next(0, Xframes), rand.Next(0, Yframes));
+                framePos = new Point(rand.Next(0, Xframes + 1), rand.Next(0, Yframes + 1));
             }
             else
             {
@@ -120,7 +118,7 @@ namespace HappyPong.PrimaryClasses
 
             if (isFrameRand)
             {
-                framePos = new Point(rand.Next(0, Xframes), rand.Next(0, Yframes));
+                framePos = new Point(rand.Next(0, Xframes + 1), rand.Next(0, Yframes + 1));
             }
             else
             {
@@ -151,7 +149,7 @@ namespace HappyPong.PrimaryClasses
 
             initialDrawRect = Rectangle.Empty;
 
-            framePos = new Point(AnimationClass.rand.Next(0, frameX), AnimationClass.rand.Next(0, frameY));
+            framePos = new Point(AnimationClass.rand.Next(0, frameX + 1), AnimationClass.rand.Next(0, frameY + 1));
             frameWidth = (int)(texture.Width / (frameX+1) + 0.5f);
             frameHeight = (int)(texture.Height / (frameY+1) + 0.5f);
             frameRect = new Rectangle(
@@ -250,17 +248,17 @@ namespace HappyPong.PrimaryClasses
 
         /// <summary>
         /// Random.Next throws ArgumentOutOfRangeException if the sprite is larger than the area,
-        /// making the maximum negative.
+        /// making the maximum less than the minimum.
         /// </summary>
         public static Vector2 SetRandomPositon(Rectangle displayRect, AnimationStruct animate)
         {
             return
                 new Vector2(
                     rand.Next(
-                        0,
+                        displayRect.X,
                         displayRect.X + displayRect.Width - animate.frameRect.Width),
                     rand.Next(
-                        0,
+                        displayRect.Y,
                         displayRect.Y + displayRect.Height - animate.frameRect.Height));
         }
     }

@@ -218,7 +218,7 @@ namespace HappyPong.PrimaryClasses
 			{
         //TARGET SPEED RESTRAINT OVERRIDE
 
-        float timeToCrossScreen = (int)GetTimeToCrossScreen(traitIDs.speed);
+        float timeToCrossScreen = GetTimeToCrossScreen(traitIDs.speed);
 
         if (timeToCrossScreen <= 0.3f)
         {
@@ -1475,7 +1475,7 @@ namespace HappyPong.PrimaryClasses
         switch (shape)
         {
           case GroupShape.Rectangle_High:
-            if (size_Y < size_X)
+            if (size_Y > size_X)
             {
               width = size_X;
               height = size_Y;
@@ -1487,7 +1487,7 @@ namespace HappyPong.PrimaryClasses
             }
             break;
           case GroupShape.Rectangle_Wide:
-            if (size_Y > size_X)
+            if (size_Y < size_X)
             {
               width = size_X;
               height = size_Y;

@@ -174,9 +174,8 @@ namespace HappyPong.PrimaryClasses
 
         public static byte FadeIn(double timer, float startTime, byte maxValue)
         {
-            // Counts up from 255 - maxValue toward 255 as the timer reaches zero. It only ends up
-            // at full 0..255 when maxValue is 255.
-            return (byte)((255 - (timer * maxValue / startTime)) + 0.5);
+            // Counts up from 0 at timer = startTime to maxValue as the timer reaches zero.
+            return (byte)((maxValue - (timer * maxValue / startTime)) + 0.5);
         }
 
         #endregion

@@ -1,5 +1,8 @@
+using System;
+using System.Reflection;
 using HappyPong;
 using HappyPong.PrimaryClasses;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -36,6 +39,21 @@ namespace HappyPong.Tests
             fixture.Press(Keys.Enter);
             fixture.Settle();
             Assert.Equal(Game1.CurrentUpdateScreen.MainMenu, Game1.curUpdateScreen);
+        }
+
+        /// <summary>Issue 25.9 and 25.18.</summary>
+        [Fact]
+        public void IntroSceneFadesInHoldsAndFadesOutWithTheSong()
+        {
+            // A scene from 2 s to 12 s fades in over its first second and out over its last.
+            StoryClass.SceneStruct scene = new StoryClass.SceneStruct(fixture.Game.Content, Game1.textAreaRect, "s1p1", 0, 0, 50, 50, 2, 12);
+            FieldInfo color = typeof(StoryClass.SceneStruct).GetField("color", BindingFlags.NonPublic | BindingFlags.Instance);
+            scene.Update(TimeSpan.FromSeconds(2.5));
+            Assert.InRange(((Color)color.GetValue(scene)).A, 120, 135);
+            scene.Update(TimeSpan.FromSeconds(7));
+            Assert.Equal(Color.White, (Color)color.GetValue(scene));
+            scene.Update(TimeSpan.FromSeconds(11.5));
+            Assert.InRange(((Color)color.GetValue(scene)).A, 120, 135);
         }
 
         [Fact]

@@ -305,6 +305,28 @@ namespace HappyPong.Tests
             Assert.Empty(manager.speedManager.GetUnauthorizedTraits());
         }
 
+        /// <summary>Issue 25.11.</summary>
+        [Fact]
+        public void TargetsFallInTheirLevelScaledTimeNotWholeSeconds()
+        {
+            Point dimentions = new Point(Game1.playAreaRect.Width, Game1.playAreaRect.Height);
+            Point targetSize = new Point((int)Game1.targetDimentions.X, (int)Game1.targetDimentions.Y);
+            new TargetTraits.TargetTraitIDStats().ResetTargetStats(Game1.GameVariant.Classic, Game1.ChallengeLevel.Newbie, dimentions);
+            TargetTraits.TargetTraitIDs id = new TargetTraits.TargetTraitIDs(Movement.Down, Size.Small, SpeedSideways.None, RowCount.Single,
+                Speed.Uber, Strength.None, Regeneration.None, Explosiveness.None, Weapons.Bullets, Shot.Down, ShotSpeed.Slow, Point.Zero);
+            try
+            {
+                Game1.stat.level = 3;
+                float time = TargetTraits.TargetTraitIDStats.GetTimeToCrossScreen(Speed.Uber);
+                Assert.NotEqual((int)time, time);
+                Assert.Equal(dimentions.Y / time, TargetTraits.TargetTraitIDStats.GetTargetData(id, dimentions, targetSize).pixelsPerSecondDown, 3);
+            }
+            finally
+            {
+                Game1.stat.level = 1;
+            }
+        }
+
         /// <summary>Issue 14.6.</summary>
         [Fact]
         public void EmptyCellsInWavesAndGroupsGrowWithTheLevelBelowTheirCap()

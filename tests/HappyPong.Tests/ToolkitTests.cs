@@ -1,4 +1,5 @@
 using HappyPong;
+using HappyPong.PrimaryClasses;
 using Microsoft.Xna.Framework;
 using Xunit;
 
@@ -28,6 +29,15 @@ namespace HappyPong.Tests
             blend.ResetTransformColor(Color.White, Color.Transparent);
             Assert.Equal(Color.White, blend.getTransformColor(2f, 2.0));
             Assert.Equal(Color.Transparent, blend.getTransformColor(2f, 0.0));
+        }
+
+        /// <summary>Issue 25.12.</summary>
+        [Fact]
+        public void FadeInRunsFromTransparentToTheColourItself()
+        {
+            Color dim = new Color(100, 50, 0, 128);
+            Assert.Equal(Color.Transparent, TransitionClass.FadeByInTime_Transparent(1.0, 1f, dim));
+            Assert.Equal(dim, TransitionClass.FadeByInTime_Transparent(0.0, 1f, dim));
         }
 
         [Fact]

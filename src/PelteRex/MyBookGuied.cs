@@ -49,8 +49,8 @@ namespace HappyPong.PelteRex
                     }
                     break;
                 case GameState.NotSignedIn:
-                    // The sign-in screen logic only runs while no one is signed in. If someone is
-                    // already signed in, the state stays NotSignedIn.
+                    // While no one is signed in the sign-in guide is offered, and once it has
+                    // been offered the flow moves on; a gamer already signed in moves it on at once.
                     if (Gamer.SignedInGamers.Count == 0)
                     {
                         if (!Guide.IsVisible)
@@ -63,6 +63,10 @@ namespace HappyPong.PelteRex
                         {
                             gameState = SetStageToSelectingRole();
                         }
+                    }
+                    else
+                    {
+                        gameState = SetStageToSelectingRole();
                     }
                     break;
             }

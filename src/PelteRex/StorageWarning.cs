@@ -219,8 +219,8 @@ namespace HappyPong.PelteRex
         }
 
         /// <summary>
-        /// Both warnings take their Words from the same HUD.optionsText fields, so the message set
-        /// later may be the one both of them show.
+        /// Both warnings start from the same HUD.optionsText fields, but Words is a struct, so each
+        /// warning changes and shows its own copy.
         /// </summary>
         public void SetUpWords(Microsoft.Xna.Framework.Content.ContentManager Content)
         {

@@ -34,7 +34,9 @@ namespace HappyPong.PelteRex
 
         private static void OpenContainerOpenFile(IAsyncResult result)
         {
-            // The container stays open for later requests until CloseContainer disposes it.
+            // The container stays open for later requests until CloseContainer disposes it; one
+            // left from a device that was pulled is disposed before the new one takes its place.
+            CloseContainer();
             _Container = _Device.EndOpenContainer(result);
             XnaFileInfo fileInfo = result.AsyncState as XnaFileInfo;
             if (fileInfo != null)

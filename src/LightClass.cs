@@ -1599,7 +1599,7 @@ namespace HappyPong
         }
         public int assignValueToComparason_B(int sourceValue, int sourceTotal, int comparativeValue)
         {
-            sourceValue = sourceTotal * (comparativeValue / 255);
+            sourceValue = sourceTotal * comparativeValue / 255;
             return sourceValue;
         }
         public int assignValueToComparason_C(int Want_sourceValue, int sourceTotal, int find_comparativeValue_Percentage)
@@ -1800,10 +1800,10 @@ namespace HappyPong
             }
             else
             {
-                // Both axes are seeded with the same seed here, so for a given seed they receive
-                // the same offset.
-                vector.X = AddNoiseToVector(vector.X, seed, randomRange);
-                vector.Y = AddNoiseToVector(vector.Y, seed, randomRange); ;
+                // Each axis gets its own seed drawn from the generator, so for a given seed they
+                // receive independent offsets.
+                vector.X = AddNoiseToVector(vector.X, random.Next(), randomRange);
+                vector.Y = AddNoiseToVector(vector.Y, random.Next(), randomRange); ;
             }
 
 
@@ -1823,8 +1823,8 @@ namespace HappyPong
             }
             else
             {
-                vector.X = AddNoiseToVector(vector.X, seed, randomRange);
-                vector.Y = AddNoiseToVector(vector.Y, seed, randomRange);
+                vector.X = AddNoiseToVector(vector.X, random.Next(), randomRange);
+                vector.Y = AddNoiseToVector(vector.Y, random.Next(), randomRange);
             }
 
             return vector;
@@ -1833,7 +1833,7 @@ namespace HappyPong
         public Rectangle AddNoiseToRectangle(Rectangle rect, int seed, int randomRangeMinRand, int randomRangeMaxRand)
         {
             // The range is drawn from the generator as it stood before this call. The vector call
-            // then replaces the random field with one seeded from the seed, and the two sign draws
+            // then replaces the random field with one derived from the seed, and the two sign draws
             // below come from that new generator.
             Vector2 tempNoise = AddNoiseToVector(Vector2.Zero, seed, random.Next(randomRangeMinRand, randomRangeMaxRand), false);
             // A random sign per axis, so the rectangle can move either way on each axis.
@@ -2127,12 +2127,12 @@ namespace HappyPong
             transValues.Z *= (1f - transitionFactor);
             transValues.W *= (1f - transitionFactor);
 
-            // Each channel is incremented through a byte cast of the scaled difference and
-            // returned on colorA, a copy of the argument.
-            colorA.R += (byte)transValues.X;
-            colorA.G += (byte)transValues.Y;
-            colorA.B += (byte)transValues.Z;
-            colorA.A += (byte)transValues.W;
+            // Each channel gets the scaled difference, truncated to a whole signed step, and is
+            // returned on colorA, a copy of the argument. Alpha changes only with addAlpha.
+            colorA.R = (byte)(colorA.R + (int)transValues.X);
+            colorA.G = (byte)(colorA.G + (int)transValues.Y);
+            colorA.B = (byte)(colorA.B + (int)transValues.Z);
+            if (addAlpha) colorA.A = (byte)(colorA.A + (int)transValues.W);
 
             return colorA;
         }

@@ -337,9 +337,8 @@ namespace HappyPong
         {
             bool isGood = false;
 
-            // Only the Milliseconds part of the elapsed time is used. For example, 16 ms gives dt
-            // = 0.016.
-            dt = (float)gameTime.ElapsedGameTime.Milliseconds / 1000;
+            // The whole elapsed time in seconds. For example, 16 ms gives dt = 0.016.
+            dt = (float)gameTime.ElapsedGameTime.TotalSeconds;
 
 
 
@@ -447,11 +446,10 @@ namespace HappyPong
             for (int i = 0; i < poofCount; i++)
             {
 
-                // Ten copies are spaced 36 degrees apart, covering 0 to 324 degrees. Both integer
-                // divisions truncate: a life of 5..19 / 10 gives 0 or 1 second, and a speed of
-                // 0..19 / 10 gives 0 or 1.
+                // Ten copies are spaced 36 degrees apart, covering 0 to 324 degrees. Each lives
+                // 0.5 to 1.9 seconds (5..19 / 10) and moves 0 to 1.9 pixels a frame (0..19 / 10).
                 initializePoofyMessage(
-            word.message, word.position, rand.Next(LifeMin, LifeMax) / 10, Game1.light.ChangePresetAlpha(word.color, (byte)rand.Next(PresetAlphaMin, PresetAlphaMax)), Physics.CalculateVector(36 * i, rand.Next(ChangeMin, ChangeMax) / ChangeXDivider, true), 1, word.size);
+            word.message, word.position, rand.Next(LifeMin, LifeMax) / (float)LifeDivider, Game1.light.ChangePresetAlpha(word.color, (byte)rand.Next(PresetAlphaMin, PresetAlphaMax)), Physics.CalculateVector(36 * i, rand.Next(ChangeMin, ChangeMax) / (float)ChangeXDivider, true), 1, word.size);
             }
         }
 
@@ -467,7 +465,7 @@ namespace HappyPong
                 // copies sit at 0, 51, ..., 306 degrees. A count of zero or less creates no
                 // copies.
                 initializePoofyMessage(
-            word.message, word.position, rand.Next(LifeMin, LifeMax) / 10, Game1.light.ChangePresetAlpha(word.color, (byte)rand.Next(PresetAlphaMin, PresetAlphaMax)), Physics.CalculateVector(360 / count * i, rand.Next(ChangeMin, ChangeMax) / ChangeXDivider, true), 1, word.size);
+            word.message, word.position, rand.Next(LifeMin, LifeMax) / (float)LifeDivider, Game1.light.ChangePresetAlpha(word.color, (byte)rand.Next(PresetAlphaMin, PresetAlphaMax)), Physics.CalculateVector(360 / count * i, rand.Next(ChangeMin, ChangeMax) / (float)ChangeXDivider, true), 1, word.size);
             }
         }
 
@@ -482,7 +480,7 @@ namespace HappyPong
                 // Every copy gets the full given life and a colour blend, rather than a random
                 // life and alpha.
                 initializePoofyMessage(
-            word.message, word.position, life, Icolor, Fcolor, Physics.CalculateVector(360 / count * i, rand.Next(ChangeMin, ChangeMax) / ChangeXDivider, true), 1, word.size);
+            word.message, word.position, life, Icolor, Fcolor, Physics.CalculateVector(360 / count * i, rand.Next(ChangeMin, ChangeMax) / (float)ChangeXDivider, true), 1, word.size);
             }
         }
 
@@ -496,7 +494,7 @@ namespace HappyPong
 
                 // All copies share one direction. Only their random life and alpha differ.
                 initializePoofyMessage(
-            word.message, word.position, rand.Next(LifeMin, LifeMax) / 10, Game1.light.ChangePresetAlpha(word.color, (byte)rand.Next(PresetAlphaMin, PresetAlphaMax)), direction, 1, word.size);
+            word.message, word.position, rand.Next(LifeMin, LifeMax) / (float)LifeDivider, Game1.light.ChangePresetAlpha(word.color, (byte)rand.Next(PresetAlphaMin, PresetAlphaMax)), direction, 1, word.size);
             }
         }
 

@@ -189,10 +189,10 @@ namespace HappyPong
 		public Rectangle GetBorder(int inflatePercentage)
 		{
 			Rectangle rect = new Rectangle((int) (position.X + 0.5f), (int) (position.Y + 0.5f), (int) (length.X + 0.5f), (int) (size.Y + 0.5f));
-			// Inflate grows each side by the given amount, so here the full percentage is added on
-			// every side. For example, 10 percent of width 200 adds 20 on the left and 20 on the
-			// right.
-			rect.Inflate((int) (Game1.getPercentage(inflatePercentage, rect.Width) + 0.5f), (int) (Game1.getPercentage(inflatePercentage, rect.Height) + 0.5f));
+			// Inflate grows each side by the given amount, so half the percentage goes on each
+			// side, as in the float overload. For example, 10 percent of width 200 adds 10 on the
+			// left and 10 on the right.
+			rect.Inflate((int) (Game1.getPercentage(inflatePercentage, rect.Width) / 2f + 0.5f), (int) (Game1.getPercentage(inflatePercentage, rect.Height) / 2f + 0.5f));
 			
 			return rect;
 		}
@@ -289,9 +289,10 @@ namespace HappyPong
 		public void ConfineWord(Rectangle confinementRect)
 		{
 			// The width is split evenly by character count using integer division. An empty
-			// message divides by zero. length keeps its previous value.
+			// message divides by zero. length is remeasured for the new letter size.
 			size = new Point((confinementRect.Width) / message.Length, confinementRect.Height);
 			position = new Vector2(confinementRect.X, confinementRect.Y);
+			length = getLength();
 		}
 
 		/// <summary>
@@ -423,9 +424,9 @@ namespace HappyPong
 		public void ChangeLetterSpacing(float fontSizePercent)
 		{
 			// The spacing is a percentage of the current letter width. For example, size.X 30 at
-			// 20 percent gives 6. Only the horizontal spacing changes, and length is not
-			// recomputed here.
+			// 20 percent gives 6. Only the horizontal spacing changes, and length is remeasured.
 			spacing.X = (int) (size.X * fontSizePercent / 100.0f + 0.5f);
+			length = getLength();
 		}
 
 		/// <summary>

@@ -244,6 +244,13 @@ namespace HappyPong.Tests
             Play(FRAME);
             Assert.Empty(Game1.items.itemList);
             Assert.Equal(Game1.START_HEALTH + 20, Game1.health);
+            // Its name bursts into ten poofs ahead of it, each living 0.5 to 1.9 s and drifting 0
+            // to 1.9 pixels a frame, in tenths.
+            Assert.Equal(11, MessageClass.Text.Count);
+            TextStruct[] poofs = MessageClass.Text.Take(10).ToArray();
+            Assert.All(poofs, p => Assert.InRange(p.mLife, 0.5f, 1.9f));
+            Assert.Contains(poofs, p => Math.Abs(p.mLife - MathF.Round(p.mLife)) > 0.05f);
+            Assert.Contains(poofs, p => Math.Abs(p.mPosChange.Length() - MathF.Round(p.mPosChange.Length())) > 0.05f);
 
             int width = Game1.paddle.spriteRect.Width;
             Game1.items.AddItem(ItemType.Ribs);

@@ -23,6 +23,31 @@ namespace HappyPong.Tests
         }
 
         [Fact]
+        public void ConfiningOrSpacingAWordMeasuresItAnew()
+        {
+            Words word = new Words("Hello", new Point(10, 20), Point.Zero);
+            word.ConfineWord(new Rectangle(0, 0, 100, 30));
+            Assert.Equal(new Vector2(5 * 20, 30), word.length);
+            Assert.Equal(100, word.GetBorder().Width);
+
+            word.ChangeLetterSpacing(50);
+            Assert.Equal(5 * 20 + 4 * 10, word.length.X);
+            word.CenterWord(new Rectangle(0, 0, 200, 30));
+            Assert.Equal(new Vector2(30, 0), word.position);
+        }
+
+        [Fact]
+        public void LightClassScalesAndBlendsChannelsBothWays()
+        {
+            LightClass light = new LightClass();
+            Assert.Equal(40, light.assignValueToComparason_B(0, 200, 51));
+
+            Color from = new Color(200, 100, 50, 255), to = new Color(100, 200, 50, 155);
+            Color half = light.TransitionColor(from, to, light.getTransitionValues(from, to), 50, 0, 100, true);
+            Assert.Equal(new Color(150, 150, 50, 205), half);
+        }
+
+        [Fact]
         public void TransformColorRunsFromInitialToFinal()
         {
             HUD.TransformColor blend = new HUD.TransformColor();

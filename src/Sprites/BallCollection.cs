@@ -199,10 +199,11 @@ namespace HappyPong.Sprites
                     }
                 }
 
-                // A removed ball is not written back, and the list has shifted, so the next ball
-                // is skipped this frame.
+                // A removed ball is not written back, and i-- revisits the index the list shifted
+                // down into, so the next ball is not skipped.
                 if (UpdateIndividualCollisions(smoke, i, b))
                 {
+                    i--;
                     if (isNewBall)
                     {
                         AddBall(paddle);
@@ -210,6 +211,7 @@ namespace HappyPong.Sprites
                 }
                 else if (UpdateNonRealAngle(i, b))
                 {
+                    i--;
                     if (isNewBall)
                     {
                         AddBall(paddle);

@@ -184,7 +184,7 @@ namespace HappyPong.Sprites
                 if (spriteRect.Y < playArea.Y)
                 {
                     isDead = true;
-                    lowerAcc = true;
+                    isMiss = true;
 
                     // Pops a short red text at the point where the shot leaves the field.
                     MessageClass.initializeNewCollisionMessage("Fist", spriteRect, 0.2f, light.AddNoiseToColor(Color.Red, rand.Next(), 75, true), 0.5f, FontClass.fontSize.Tiny, 1);

@@ -449,8 +449,8 @@ namespace HappyPong.Sprites
                 bulletPaddleList[i].Update(deltaTime);
                 if (bulletPaddleList[i].isDead)
                 {
-                    // Only shots flagged lowerAcc count as misses and lower accuracy.
-                    if (bulletPaddleList[i].lowerAcc)
+                    // Only shots flagged isMiss count as misses and lower accuracy.
+                    if (bulletPaddleList[i].isMiss)
                     {
                         UpdateBulletMiss(true);
                     }

@@ -38,15 +38,15 @@ namespace HappyPong.Sprites
         public bool isDead;
 
         /// <summary>
-        /// Initialize runs before SetUpLaunch, so the first launch is drawn while the acceleration
-        /// and speed limits are still zero.
+        /// SetUpLaunch runs before Initialize, so the first launch already has its acceleration
+        /// and speed limits.
         /// </summary>
         public Item(Texture2D texture, Texture2D glowTex) : base(texture, glowTex)
         {
+            SetUpLaunch();
+
             Initialize();
             Reset();
-
-            SetUpLaunch();
 
             glowAnime = new AnimationStruct(glowTex, 7, 1, true, rand);
 
@@ -104,6 +104,7 @@ namespace HappyPong.Sprites
                 isDead = true;
             }
 
+            time += deltaTime;
             UpdateLaunchMovement(deltaTime);
             UpdateRectangle();
 
@@ -147,10 +148,9 @@ namespace HappyPong.Sprites
 
         private void UpdateLaunchMovement(float deltaTime)
         {
-            // The vertical step combines the current position, the launch term v*t + a*t*t/2 and
-            // YInitial, all scaled by deltaTime.
-            spritePos.Y += ((spritePos.Y - ((float)((velocity.Y * time) + 
-                (time * time * acc) / 2)) + YInitial) * deltaTime);
+            // The item rises from YInitial by v*t - a*t*t/2, so it climbs and falls back in an arc.
+            spritePos.Y = YInitial - ((float)((velocity.Y * time) - 
+                (time * time * acc) / 2));
 
             spritePos.X += (velocity.X * deltaTime);
 

@@ -284,7 +284,7 @@ namespace HappyPong.Tests
             Assert.True(shot.spriteRect.Bottom > area.Bottom);
         }
 
-        /// <summary>Issue 14.13.</summary>
+        /// <summary>Issue 14.13 and 26.13: shots leaving at the top or past a side wall are misses.</summary>
         [Fact]
         public void BulletAccuracyStartsAtAHundredPercentAndFallsWithMisses()
         {
@@ -294,9 +294,50 @@ namespace HappyPong.Tests
             Rectangle paddle = new Rectangle(Game1.playAreaRect.Center.X, Game1.playAreaRect.Bottom - 50, 300, 50);
             Game1.bullets.Update(FRAME, new Game1.PlayerStruct(), paddle);
             Game1.bullets.AddPaddleBullets(new Vector2(0, -1000), paddle, false, true, false);
+            Bullet shot = Game1.bullets.bulletPaddleList[0];
             for (int frame = 0; frame < 90; frame++)
                 Game1.bullets.Update(FRAME, new Game1.PlayerStruct(), paddle);
             Assert.Equal(0f, Game1.bullets.P1_BulletAcc);
+            Assert.False(shot.lowerAcc);
+
+            Game1.bullets.Reset(Game1.ChallengeLevel.Newbie, Game1.GameVariant.Classic);
+            paddle.X = Game1.playAreaRect.Right + 100;
+            Game1.bullets.Update(FRAME, new Game1.PlayerStruct(), paddle);
+            Game1.bullets.AddPaddleBullets(new Vector2(0, -1000), paddle, false, true, false);
+            Game1.bullets.Update(FRAME, new Game1.PlayerStruct(), paddle);
+            Assert.Empty(Game1.bullets.bulletPaddleList);
+            Assert.Equal(0f, Game1.bullets.P1_BulletAcc);
+        }
+
+        /// <summary>Issue 26.14, 26.20 and 26.25.</summary>
+        [Fact]
+        public void ItemsCrossThePlayAreaInAnArc()
+        {
+            NewGame();
+            Play(FRAME);
+            Game1.items.AddItem(ItemType.Burger);
+            Item item = Game1.items.itemList.Single();
+            Assert.True(item.velocity.X < 0);
+            Play(FRAME);
+
+            // In its first second an item neither reaches the far side nor falls to the floor, so
+            // its path is one arc: it goes left steadily and falls the same bit faster each frame.
+            float startX = item.spritePos.X;
+            float lastY = item.spritePos.Y, lastStep = 0, speedUp = 0;
+            for (int frame = 0; frame < 60; frame++)
+            {
+                Play(FRAME);
+                Assert.Contains(item, Game1.items.itemList);
+                float step = item.spritePos.Y - lastY;
+                if (frame == 1)
+                    speedUp = step - lastStep;
+                if (frame > 0)
+                    Assert.InRange(step - lastStep, speedUp * 0.9f, speedUp * 1.1f);
+                lastStep = step;
+                lastY = item.spritePos.Y;
+            }
+            Assert.True(speedUp > 0);
+            Assert.True(startX - item.spritePos.X > Game1.playAreaRect.Width * 0.29f);
         }
 
         /// <summary>Issue 14.5.</summary>

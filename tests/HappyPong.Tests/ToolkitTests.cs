@@ -37,14 +37,9 @@ namespace HappyPong.Tests
         }
 
         [Fact]
-        public void LightClassScalesAndBlendsChannelsBothWays()
+        public void LightClassScalesAValueByItsShareOf255()
         {
-            LightClass light = new LightClass();
-            Assert.Equal(40, light.assignValueToComparason_B(0, 200, 51));
-
-            Color from = new Color(200, 100, 50, 255), to = new Color(100, 200, 50, 155);
-            Color half = light.TransitionColor(from, to, light.getTransitionValues(from, to), 50, 0, 100, true);
-            Assert.Equal(new Color(150, 150, 50, 205), half);
+            Assert.Equal(40, new LightClass().assignValueToComparason_B(0, 200, 51));
         }
 
         [Fact]

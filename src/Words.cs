@@ -188,13 +188,8 @@ namespace HappyPong
 		/// <param name="inflatePercentage">The number of units in "percent" from -100 to 100</param>
 		public Rectangle GetBorder(int inflatePercentage)
 		{
-			Rectangle rect = new Rectangle((int) (position.X + 0.5f), (int) (position.Y + 0.5f), (int) (length.X + 0.5f), (int) (size.Y + 0.5f));
-			// Inflate grows each side by the given amount, so half the percentage goes on each
-			// side, as in the float overload. For example, 10 percent of width 200 adds 10 on the
-			// left and 10 on the right.
-			rect.Inflate((int) (Game1.getPercentage(inflatePercentage, rect.Width) / 2f + 0.5f), (int) (Game1.getPercentage(inflatePercentage, rect.Height) / 2f + 0.5f));
-			
-			return rect;
+			// The same growth as the float overload: half the percentage on each side.
+			return GetBorder((float) inflatePercentage);
 		}
 
 		/// <summary>

@@ -51,18 +51,11 @@ namespace HappyPong.PelteRex
                 case GameState.NotSignedIn:
                     // While no one is signed in the sign-in guide is offered, and once it has
                     // been offered the flow moves on; a gamer already signed in moves it on at once.
-                    if (Gamer.SignedInGamers.Count == 0)
+                    if (Gamer.SignedInGamers.Count == 0 && !Guide.IsVisible)
                     {
-                        if (!Guide.IsVisible)
-                        {
-                            // Opens the guide for one pane, not limited to online profiles. The
-                            // next call sees Guide.IsVisible and moves the flow to SelectingRole.
-                            Guide.ShowSignIn(1, false);
-                        }
-                        else
-                        {
-                            gameState = SetStageToSelectingRole();
-                        }
+                        // Opens the guide for one pane, not limited to online profiles. The next
+                        // call sees Guide.IsVisible and moves the flow to SelectingRole.
+                        Guide.ShowSignIn(1, false);
                     }
                     else
                     {
